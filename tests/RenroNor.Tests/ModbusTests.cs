@@ -6,7 +6,7 @@ using RenroNor;
 using Xunit;
 
 // Talks through the real modbus class to stubs/modbus_device.py (address 3) on its own port
-// name. Opening a pseudo-terminal needs stubs/modemlines.so preloaded (README).
+// name. Opening a pseudo-terminal needs stubs/modemlines.c built and preloaded (README).
 public class ModbusTests : IDisposable
 {
   const string Port = "/dev/ttyUSB7";
