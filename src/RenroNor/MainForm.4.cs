@@ -620,7 +620,7 @@ namespace RenroNor
                 // the file is opened and closed for every reading.
                 using (System.IO.StreamWriter sw = new System.IO.StreamWriter(filePath, true, System.Text.Encoding.GetEncoding(1251)))
                 {
-                    sw.WriteLine(DateTime.Now.ToString("dd.MM.yy HH:mm:ss.fff") + ";" + sNote);
+                    sw.Write(DateTime.Now.ToString("dd.MM.yy HH:mm:ss.fff") + ";" + sNote + "\r\n");
                 }
             }
             catch (Exception) { }
