@@ -620,7 +620,7 @@ namespace Skill_cooltime
             int destHeight = (int)(sourceHeight * percent);
 
             Bitmap result = new Bitmap(newWidth, newHeight, PixelFormat.Format24bppRgb);
-            result.SetResolution(source.HorizontalResolution, source.VerticalResolution);
+            if (source.HorizontalResolution > 0) result.SetResolution(source.HorizontalResolution, source.VerticalResolution);
             Graphics graphics = Graphics.FromImage(result);
             graphics.Clear(Color.White);
             graphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
