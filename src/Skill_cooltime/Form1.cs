@@ -714,10 +714,10 @@ namespace Skill_cooltime
         {
             if (tgl_Sub.Checked)
             {
-                m_tgl_sub = false;
+                m_tgl_sub = true;
                 return;
             }
-            m_tgl_sub = true;
+            m_tgl_sub = false;
         }
 
         public class ImageConvertor
