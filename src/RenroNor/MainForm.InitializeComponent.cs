@@ -792,6 +792,8 @@ namespace RenroNor
             this.button_Add_Second.Text = ">";
             this.toolTip1.SetToolTip(this.button_Add_Second, "+5 секунд");
             this.button_Add_Second.Click += new System.EventHandler(this.button_Add_Second_Click);
+            // Mono raises no TextChanged when a drop-down list's selection changes.
+            this.comboBox_Fon.SelectedIndexChanged += new System.EventHandler(this.comboBox_Fon_TextChanged);
             this.checkBox_HZoom.CheckedChanged += new System.EventHandler(this.checkBox_HZoom_CheckedChanged);
             this.checkBox_VZoom.CheckedChanged += new System.EventHandler(this.checkBox_VZoom_CheckedChanged);
 
@@ -1338,7 +1340,7 @@ namespace RenroNor
         double Koeff_Maximiuma = 0.25;
         double Koeff_Maximiuma_for_Strelka = 0.25;
         double Measure_Value;
-        string Measure_Value_Text = "";
+        string Measure_Value_Text;
         bool Measure_Value_Update;
         double Min;
         string Min_Value_const = "0.0";
@@ -1359,8 +1361,8 @@ namespace RenroNor
         int Y2;
         List<double> _data;
         List<double> _data_x;
-        string dataType = "";
-        string dateString = "";
+        string dataType;
+        string dateString;
         int index_bar;
         int intUstavka;
         int intUstavka_freq;
@@ -1377,7 +1379,7 @@ namespace RenroNor
         int old_Y1;
         int old_Y2;
         int pollCount;
-        string temp_text = "";
+        string temp_text;
         DateTime to_timeStamp = DateTime.Now;
         bool valueRS_is_lost;
         FloatRegisters valval;

@@ -67,6 +67,14 @@ class FormDriver : IDisposable
     Application.DoEvents();
   }
 
+  // Pumps the form's messages until the condition holds, for at most five seconds.
+  public bool WaitFor(Func<bool> condition)
+  {
+    var until = DateTime.Now.AddSeconds(5);
+    while (!condition() && DateTime.Now < until) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+    return condition();
+  }
+
   public string Ini(string section, string key) => new IniFile(Path.Combine(Dir, "el.ini")).IniReadValue(section, key);
 
   public void Dispose()

@@ -1,0 +1,38 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Windows.Forms;
+
+// Runs stubs/modbus_device.py on a port name of the test's own, and probes it from the form.
+class DeviceStandIn : IDisposable
+{
+  public readonly string Link;
+  readonly Process device;
+
+  public DeviceStandIn(string link, string options)
+  {
+    Link = link;
+    string dir = AppDomain.CurrentDomain.BaseDirectory;
+    while (!File.Exists(Path.Combine(dir, "stubs/modbus_device.py")))
+      dir = Path.GetDirectoryName(dir.TrimEnd('/'));
+    device = Process.Start(new ProcessStartInfo("python3", "stubs/modbus_device.py --link " + link + " " + options)
+      { WorkingDirectory = dir, UseShellExecute = false, RedirectStandardOutput = true });
+    if (device.StandardOutput.ReadLine() != "ready " + link) { Dispose(); throw new InvalidOperationException("no stand-in on " + link); }
+  }
+
+  // Selects the stand-in's port, sets the address and presses "Проверить адрес".
+  public void Connect(FormDriver d, int address)
+  {
+    var ports = d.Get<ComboBox>("lstPorts");
+    ports.Items.Add(Link);
+    ports.SelectedItem = Link;
+    d.Get<NumericUpDown>("txtSlaveID").Value = address;
+    d.Click("button_ReadSlaveID");
+  }
+
+  public void Dispose()
+  {
+    Process.Start("kill", device.Id.ToString()).WaitForExit();
+    device.WaitForExit();
+  }
+}
