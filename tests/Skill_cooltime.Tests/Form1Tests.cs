@@ -106,8 +106,9 @@ public class Form1Tests
   {
     WithForm(form =>
     {
-      using (var red = new Form { FormBorderStyle = FormBorderStyle.None, BackColor = Color.Red, StartPosition = FormStartPosition.Manual, Location = new Point(900, 700), Size = new Size(300, 150), ShowInTaskbar = false })
+      using (var red = new Form { FormBorderStyle = FormBorderStyle.None, BackColor = Color.Red, StartPosition = FormStartPosition.Manual, Size = new Size(300, 150), ShowInTaskbar = false, TopMost = true })
       {
+        red.Location = Screen.PrimaryScreen.Bounds.Location + Screen.PrimaryScreen.Bounds.Size - red.Size; // the corner, away from the viewers
         red.Show();
         form.m_SkillRange_Loacation = form.m_SkillRange_Loacation_sub = red.Location;
         F<CheckBox>(form, "chk_Sub").Checked = true;
