@@ -554,11 +554,11 @@ namespace RenroNor
 						
 						buffer[i * 2] = (byte)(nData[i]);
 						// Each register is split low byte first, then high byte, e.g. 0x4241 gives
-						// the bytes 0x41, 0x42. The text is decoded with the system's default ANSI
-						// code page.
+						// the bytes 0x41, 0x42. The text is decoded as windows-1251, as WriteButton
+						// encodes it.
 						buffer[i * 2 + 1] = (byte)(nData[i]>>8);
 					}
-					textBox_Name.Text = Convert.ToString(Encoding.Default.GetString(buffer));				
+					textBox_Name.Text = Convert.ToString(Encoding.GetEncoding(1251).GetString(buffer));				
 					break;
 					
 				case "Ed":
@@ -571,7 +571,7 @@ namespace RenroNor
 						buffer[i * 2] = (byte)(nData[i]);
 						buffer[i * 2 + 1] = (byte)(nData[i]>>8);
 					}
-					textBox_Ed.Text = Convert.ToString(Encoding.Default.GetString(buffer));
+					textBox_Ed.Text = Convert.ToString(Encoding.GetEncoding(1251).GetString(buffer));
 					break;
 					
 				case "Ver":
@@ -584,7 +584,7 @@ namespace RenroNor
 						buffer[i * 2] = (byte)(nData[i]);
 						buffer[i * 2 + 1] = (byte)(nData[i]>>8);
 					}
-					textBox_Ver.Text = Convert.ToString(Encoding.Default.GetString(buffer));
+					textBox_Ver.Text = Convert.ToString(Encoding.GetEncoding(1251).GetString(buffer));
 					break;
 					
 				case "Ustavka_Miganie":
