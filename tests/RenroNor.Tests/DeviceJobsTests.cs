@@ -16,7 +16,7 @@ using Xunit;
 public class DeviceJobsTests : IDisposable
 {
   const string Port = "/dev/ttyUSB5";
-  readonly Process device;
+  readonly DeviceStandIn device;
   readonly FormDriver d;
 
   // The images are blank placeholders; this hands out copies tagged with their resource name,
@@ -33,20 +33,10 @@ public class DeviceJobsTests : IDisposable
   public DeviceJobsTests()
   {
     TaggedImages.Install();
-    // Match_FloatString takes the decimal separator from the UI culture; LANG sets both.
-    Thread.CurrentThread.CurrentUICulture = CultureInfo.DefaultThreadCurrentUICulture = new CultureInfo("ru-RU");
-    string dir = AppDomain.CurrentDomain.BaseDirectory;
-    while (!File.Exists(Path.Combine(dir, "stubs/modbus_device.py")))
-      dir = Path.GetDirectoryName(dir.TrimEnd('/'));
-    device = Process.Start(new ProcessStartInfo("python3",
-      "stubs/modbus_device.py --link " + Port + " --address 5 --device-code 0x4176 --reading 123.45")
-      { WorkingDirectory = dir, UseShellExecute = false, RedirectStandardOutput = true });
+    device = new DeviceStandIn(Port, "--address 5 --device-code 0x4176 --reading 123.45");
     try
     {
-      Assert.Equal("ready " + Port, device.StandardOutput.ReadLine());
       d = new FormDriver("[DEVICE]\nSlaveID=5\nSampleRate=200\nTimer_Timeout=1\n");
-      d.Get<ComboBox>("lstPorts").SelectedItem = Port;
-      Assert.Equal(Port, d.Get<ComboBox>("lstPorts").SelectedItem);
     }
     catch { Dispose(); throw; } // xunit calls Dispose only after a constructor that succeeded
   }
@@ -54,32 +44,20 @@ public class DeviceJobsTests : IDisposable
   public void Dispose()
   {
     d?.Dispose();
-    if (!device.HasExited) Process.Start("kill", device.Id.ToString()).WaitForExit();
-    device.WaitForExit();
+    device.Dispose();
   }
 
   T C<T>(string name) => d.Get<T>(name);
   string Image(string box) => (string)C<PictureBox>(box).Image?.Tag;
   string Status => C<ToolStripStatusLabel>("tool_statusStrip").Text;
 
-  bool Until(Func<bool> condition, int seconds = 5)
-  {
-    var end = DateTime.Now.AddSeconds(seconds);
-    while (!condition() && DateTime.Now < end) { Application.DoEvents(); Thread.Sleep(10); }
-    return condition();
-  }
-
-  void Probe(int address)
-  {
-    C<NumericUpDown>("txtSlaveID").Value = address;
-    d.Click("button_ReadSlaveID");
-  }
+  void Probe(int address) => device.Connect(d, address);
 
   void StartPolling()
   {
     Probe(5);
     d.Click("btnStart");
-    Assert.True(Until(() => C<RichTextBox>("richTextBox1").Text == "123.45"), Status);
+    Assert.True(d.WaitFor(() => C<RichTextBox>("richTextBox1").Text == "123.45"), Status);
   }
 
   [Fact]
@@ -132,17 +110,17 @@ public class DeviceJobsTests : IDisposable
   public void PollingShowsTheReadingOnScreenGaugeAndChartAndStopClosesThePort()
   {
     StartPolling();
-    Assert.True(Until(() => Image("pictureBox_LED") == "led_true") && Until(() => Image("pictureBox_LED") == "led_off"));
+    Assert.True(d.WaitFor(() => Image("pictureBox_LED") == "led_true") && d.WaitFor(() => Image("pictureBox_LED") == "led_off"));
     // The gauge takes its scale from the device: write the high end, then open the monitor.
     C<TextBox>("textBox_Zak_HI").Text = "200";
     d.Click("btn_Write_Zak_HI");
     d.Click("btn_Panel2");
     Assert.Equal("200", C<TextBox>("txtBox_Max").Text);
     double end = (double)d.Call("Scale_to_PI", 123.45, d.Get<double>("Lower_Strelka"), d.Get<double>("Higher_Strelka"));
-    Assert.True(Until(() => Math.Abs(d.Get<double>("t") - end) < 1e-9), "gauge angle " + d.Get<double>("t"));
+    Assert.True(d.WaitFor(() => Math.Abs(d.Get<double>("t") - end) < 1e-9), "gauge angle " + d.Get<double>("t"));
     Assert.Equal(123.45, d.Get<double>("Measure_Value"));
     var points = C<ZedGraph.ZedGraphControl>("zedGraph").GraphPane.CurveList[0].Points;
-    Assert.True(Until(() => points.Count > 0 && points[0].Y == 123.45));
+    Assert.True(d.WaitFor(() => points.Count > 0 && points[0].Y == 123.45));
 
     d.Click("btnStop");
     Assert.Equal(Port + " закрыт", Status);
@@ -154,9 +132,9 @@ public class DeviceJobsTests : IDisposable
   public void DeviceGoneMarksTheLinkLostAndAFailedWriteRedAfterThreeTries()
   {
     StartPolling();
-    Process.Start("kill", device.Id.ToString()).WaitForExit();
+    device.Dispose();
     var gone = DateTime.Now;
-    Assert.True(Until(() => d.Get<bool>("valueRS_is_lost") && Image("pictureBox_LED") == "led_false"));
+    Assert.True(d.WaitFor(() => d.Get<bool>("valueRS_is_lost") && Image("pictureBox_LED") == "led_false"));
     Assert.InRange((DateTime.Now - gone).TotalSeconds, 0.7, 3); // the timeout is 1 s from the last reply
     C<NumericUpDown>("textBox_FILTER").Value = 4;
     d.Click("btn_Write_FILTER");
@@ -189,7 +167,7 @@ public class DeviceJobsTests : IDisposable
     C<TextBox>("txtBox_Log_File_PathName").Text = "log.csv";
     d.Click("btn_Start_Write_LogFile");
     string log = Path.Combine(d.Dir, "log.csv");
-    Assert.True(Until(() => File.Exists(log) && File.ReadAllLines(log).Length >= 3));
+    Assert.True(d.WaitFor(() => File.Exists(log) && File.ReadAllLines(log).Length >= 3));
     d.Click("btn_Stop_Write_LogFile");
     d.Click("btnStop");
     string[] lines = File.ReadAllLines(log);

@@ -3,7 +3,8 @@ using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
 
-// Runs stubs/modbus_device.py on a port name of the test's own, and probes it from the form.
+// Runs stubs/modbus_device.py on a port name of the test's own (Dispose, or a test, ends it), and
+// probes it from the form.
 class DeviceStandIn : IDisposable
 {
   public readonly string Link;
@@ -20,19 +21,18 @@ class DeviceStandIn : IDisposable
     if (device.StandardOutput.ReadLine() != "ready " + link) { Dispose(); throw new InvalidOperationException("no stand-in on " + link); }
   }
 
-  // Selects the stand-in's port, sets the address and presses "Проверить адрес".
+  // Selects the stand-in's port (the form lists it when it starts after the stand-in), sets the
+  // address and presses "Проверить адрес".
   public void Connect(FormDriver d, int address)
   {
-    var ports = d.Get<ComboBox>("lstPorts");
-    ports.Items.Add(Link);
-    ports.SelectedItem = Link;
+    d.Get<ComboBox>("lstPorts").SelectedItem = Link;
     d.Get<NumericUpDown>("txtSlaveID").Value = address;
     d.Click("button_ReadSlaveID");
   }
 
   public void Dispose()
   {
-    Process.Start("kill", device.Id.ToString()).WaitForExit();
+    if (!device.HasExited) Process.Start("kill", device.Id.ToString()).WaitForExit();
     device.WaitForExit();
   }
 }

@@ -21,6 +21,8 @@ class FormDriver : IDisposable
   {
     CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("ru-RU");
     System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("ru-RU");
+    // Match_FloatString takes the decimal separator from the UI culture; LANG sets both.
+    System.Threading.Thread.CurrentThread.CurrentUICulture = CultureInfo.DefaultThreadCurrentUICulture = new CultureInfo("ru-RU");
     Directory.CreateDirectory(Dir);
     Environment.CurrentDirectory = Dir;
     if (ini != null) File.WriteAllText(Path.Combine(Dir, "el.ini"), ini);
@@ -67,10 +69,10 @@ class FormDriver : IDisposable
     Application.DoEvents();
   }
 
-  // Pumps the form's messages until the condition holds, for at most five seconds.
-  public bool WaitFor(Func<bool> condition)
+  // Pumps the form's messages until the condition holds, for at most the given seconds.
+  public bool WaitFor(Func<bool> condition, int seconds = 5)
   {
-    var until = DateTime.Now.AddSeconds(5);
+    var until = DateTime.Now.AddSeconds(seconds);
     while (!condition() && DateTime.Now < until) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
     return condition();
   }

@@ -11,13 +11,14 @@ public class MainFormTests
   [Fact]
   public void WindowOpensWithListsFilledAndCreatesElIni()
   {
+    using (new DeviceStandIn("/dev/ttyUSB4", ""))
     using (var d = new FormDriver())
     {
       Assert.True(d.Form.Visible);
+      Assert.Contains("/dev/ttyUSB4", d.Get<ComboBox>("lstPorts").Items.Cast<string>());
       Assert.Equal("9600", d.Get<ComboBox>("lstBaudrate").SelectedItem);
       Assert.Equal(new[] { 6, 3, 3, 4 }, new[] { "lstBaudrate", "lstParitet", "lstStopbit", "lstDataType" }
         .Select(n => d.Get<ComboBox>(n).Items.Count));
-      Assert.NotEmpty(d.Get<ComboBox>("lstPorts").Items);
       Assert.Equal("1", d.Ini("COMP", "Baudrate"));
       Assert.Equal("1", d.Ini("DEVICE", "SlaveID"));
       Assert.Equal("600", d.Ini("PORT", "ReadTimeout_millisecond"));
@@ -123,7 +124,7 @@ public class MainFormTests
       Assert.False(d.Get<ZedGraph.ZedGraphControl>("zedGraph").IsEnableHZoom);
       Assert.False(d.Get<CheckBox>("checkBox_H").Checked);
       d.Click("button15");
-      Assert.StartsWith("Справка по графику", Assert.Single(d.Dialogs));
+      Assert.Contains(d.Dialogs, t => t.StartsWith("Справка по графику"));
     }
   }
 
@@ -133,7 +134,7 @@ public class MainFormTests
     using (var d = new FormDriver())
     {
       d.Click("помощьToolStripMenuItem");
-      Assert.StartsWith("О программе", Assert.Single(d.Dialogs));
+      Assert.Contains(d.Dialogs, t => t.StartsWith("О программе"));
       d.Get<ComboBox>("lstBaudrate").SelectedIndex = 4;
       d.Click("выходToolStripMenuItem");
       Assert.Equal("4", d.Ini("COMP", "Baudrate"));

@@ -10,18 +10,12 @@ using Xunit;
 public class ModbusTests : IDisposable
 {
   const string Port = "/dev/ttyUSB7";
-  readonly Process device;
+  readonly DeviceStandIn device = new DeviceStandIn(Port, "--address 3 --device-code 0x4131");
   readonly modbus mb = new modbus();
 
   public ModbusTests()
   {
-    string dir = AppDomain.CurrentDomain.BaseDirectory;
-    while (!File.Exists(Path.Combine(dir, "stubs/modbus_device.py")))
-      dir = Path.GetDirectoryName(dir.TrimEnd('/'));
-    device = Process.Start(new ProcessStartInfo("python3",
-      "stubs/modbus_device.py --link " + Port + " --address 3 --device-code 0x4131")
-      { WorkingDirectory = dir, UseShellExecute = false, RedirectStandardOutput = true });
-    bool open = device.StandardOutput.ReadLine() == "ready " + Port && mb.Open(Port, 9600, 8, Parity.None, StopBits.One);
+    bool open = mb.Open(Port, 9600, 8, Parity.None, StopBits.One);
     string status = mb.modbusStatus;
     if (!open) Dispose(); // xunit calls Dispose only after a constructor that succeeded
     Assert.True(open, status);
@@ -30,8 +24,7 @@ public class ModbusTests : IDisposable
   public void Dispose()
   {
     mb.Close();
-    Process.Start("kill", device.Id.ToString()).WaitForExit();
-    device.WaitForExit();
+    device.Dispose();
   }
 
   [Fact]
