@@ -1,6 +1,4 @@
 using System;
-using System.Diagnostics;
-using System.IO;
 using System.IO.Ports;
 using RenroNor;
 using Xunit;
