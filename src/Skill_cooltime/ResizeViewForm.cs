@@ -18,6 +18,8 @@ namespace Skill_cooltime
             ShowInTaskbar = false;
             Size = new Size(150, 60);
             pictureBox1.SizeMode = PictureBoxSizeMode.StretchImage;
+            // The picture follows every change of the viewer's size (the size reset, a dragged border).
+            pictureBox1.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             pictureBox1.MouseDown += (s, e) => grip = e.Location;
             pictureBox1.MouseMove += (s, e) =>
             {

@@ -208,8 +208,12 @@ public class Form1Tests
         Assert.Equal(0.5, viewer.Opacity, 2);
         viewer.Size = new Size(300, 200);
       }
+      Key(form, Keys.F12); Key(form, Keys.F12); // the main viewer's frame on and off: its picture fills 300x200
+      Key(form, Keys.Home); Key(form, Keys.F12); Key(form, Keys.F12); // the same for the sub viewer
+      Assert.All(viewers, v => Assert.Equal(new Size(300, 200), v.pictureBox1.Size));
       Raise(F<Button>(form, "metroButton1"), "OnClick", EventArgs.Empty);
       Assert.All(viewers, v => Assert.Equal(new Size(150, 60), v.Size));
+      Assert.All(viewers, v => Assert.Equal(new Size(150, 60), v.pictureBox1.Size));
     });
   }
 }
