@@ -189,10 +189,11 @@ namespace ASCII_EL
             //at this stage the message is complete and the CRC can be calculated and added to the message
             GetCRC(message, ref CRC);
             // These bytes are written only after GetCRC, which sums the whole array. They must
-            // still be zero when it runs, or they would enter the checksum.
-            message[3] = CRC[0];
-            message[4] = CRC[1];
-            message[5] = 13;
+            // still be zero when it runs, or they would enter the checksum. They end the frame,
+            // after any data the caller placed from position 3 on.
+            message[message.Length - 3] = CRC[0];
+            message[message.Length - 2] = CRC[1];
+            message[message.Length - 1] = 13;
 
         }
 
@@ -268,18 +269,18 @@ namespace ASCII_EL
                 sp.DiscardOutBuffer();
                 sp.DiscardInBuffer();
 
-                byte[] message = new byte[9 + 2 * registers];
+                byte[] message = new byte[7 + 2 * registers];
                 //Create the outgoing message array
 
-                message[6] = (byte)(registers * 2);
+                message[3] = (byte)(registers * 2);
                 //write the number of bytes in the message to the array (equal to two * registers)
 
                 for (int i = 0; i < registers; i++)
                 {//Repeat for number of registers:            
 
-                    message[7 + 2 * i] = (byte)(values[i] >> 8);
+                    message[4 + 2 * i] = (byte)(values[i] >> 8);
 
-                    message[8 + 2 * i] = (byte)(values[i]);
+                    message[5 + 2 * i] = (byte)(values[i]);
                 }
 
                 BuildMessage(address, (byte)16, start, registers, ref message);
@@ -295,7 +296,8 @@ namespace ASCII_EL
                     return false;
                 }
 
-                return false;
+                modbusStatus = "Запись выполнена";
+                return true;
             }
             else
             {

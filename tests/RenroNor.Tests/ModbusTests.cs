@@ -50,3 +50,29 @@ public class ModbusTests : IDisposable
     Assert.StartsWith("Ошибка", mb.modbusStatus);
   }
 }
+
+// The ASCII device's serial class (src/ASCII_EL) writes to a pseudo-terminal that python3 links
+// under a port name; the script prints the frame it got, up to the line end, in hex.
+public class AsciiModbusTests
+{
+  const string Port = "/dev/ttyUSB8";
+  const string Catch = "import os,pty,sys,tty\nm,s=pty.openpty();tty.setraw(s)\n" +
+    "os.path.lexists(sys.argv[1]) and os.remove(sys.argv[1])\nos.symlink(os.ttyname(s),sys.argv[1]);print('ready',flush=True)\n" +
+    "b=b''\nwhile not b.endswith(b'\\r'): b+=os.read(m,64)\nos.remove(sys.argv[1]);print(b.hex(),flush=True)\n";
+
+  [Fact]
+  public void WriteSendsAddressDataChecksumAndLineEndAndReportsSuccess()
+  {
+    var device = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("python3", "-c \"" + Catch + "\" " + Port)
+      { UseShellExecute = false, RedirectStandardOutput = true });
+    Assert.Equal("ready", device.StandardOutput.ReadLine());
+    var mb = new ASCII_EL.modbus();
+    Assert.True(mb.Open(Port, 9600, 8, Parity.None, StopBits.One), mb.modbusStatus);
+    Assert.True(mb.SendFc16(5, 0, 2, new short[] { 0x0102, 0x0304 }), mb.modbusStatus);
+    Assert.Equal("Запись выполнена", mb.modbusStatus);
+    // "#05", byte count 4, the data, then the sum of all of them (0x96) as "96" and CR.
+    Assert.Equal("233035" + "04" + "01020304" + "3936" + "0d", device.StandardOutput.ReadLine());
+    mb.Close();
+    device.WaitForExit();
+  }
+}
