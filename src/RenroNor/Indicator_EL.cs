@@ -316,10 +316,11 @@ namespace RenroNor
             else { tmp = dresult; }
 
             // dot_position sets the scale, e.g. 12.345 with dot_position 2 becomes 1234.5 and
-            // truncates to 1234, shown as digits 0,1,2,3,4 from right to left.
+            // truncates to 1234, shown as digits 0,1,2,3,4 from right to left. The binary error
+            // of the scaling (0.29 gives 28.999999999999996) is rounded off before truncating.
             tmp *= Math.Pow(10, dot_position);
 
-            iresult = (int)tmp;
+            iresult = (int)Math.Round(tmp, 6);
             if (dresult < 0) { iresult = -iresult; }
 
 

@@ -263,11 +263,13 @@ namespace RenroNor
 				}
 				//modbus 
 					
+					// A failed read leaves nData all zeros, so then only Zak_Dot and ts run, which
+					// clear their controls; every other control and field keeps its value.
+					if (flag == true || btn == "Zak_Dot" || btn == "ts")
 					switch (btn) {
 				case "Indicator_AutoPoint":
 					
-					// Any value other than 1 unchecks the box, including the zero left by a failed
-					// read.
+					// Any value other than 1 unchecks the box.
 					if (nData[0] == 1)
 					{checkBox_Indicator_AutoPoint.Checked = true;}
 					else {checkBox_Indicator_AutoPoint.Checked = false;}

@@ -198,6 +198,7 @@ namespace RenroNor
             {
                 string message = "Не все параметры считались с прибора.\r\n";
                 message += "Повторите попытку нажав на кнопку \"Монитор показаний\".\r\n";
+                System.Windows.Forms.MessageBox.Show(message, "Сообщение", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
             }
 
             progress.Value = 100;

@@ -331,7 +331,8 @@ namespace RenroNor
 		private void Correct_ZAK_Float()
 		{
 			Byte dot = 0;
-			dot = Convert.ToByte(Zak_Dot);
+			// A cleared point box (a failed read) leaves the values as they are.
+			if (!Byte.TryParse(Zak_Dot, out dot)) return;
 
 		  	textBox_Zak_HI.Text = Convert.ToString((Single)intZak_HI / (Math.Pow(10, dot)));
 			textBox_Zak_LO.Text = Convert.ToString((Single)intZak_LO / (Math.Pow(10, dot)));
@@ -598,8 +599,8 @@ namespace RenroNor
 			}
 			TextBox_Clb.Text = richTextBox1.Text;
 			// NotifyIcon.Text throws for text of 64 characters or more, so longer status text
-			// fails here.
-			notifyIcon1.Text = richTextBox1.Text;
+			// is cut to 63.
+			notifyIcon1.Text = richTextBox1.Text.Length < 64 ? richTextBox1.Text : richTextBox1.Text.Substring(0, 63);
 		}
 
 
@@ -1131,8 +1132,8 @@ namespace RenroNor
             }
             else
             {
-                // Here the result never reaches 5, so a nonzero top digit still gets blanked. This
-                // is unlike the first branch, where 5 means all five digits are kept.
+                // As in the first branch, a nonzero top digit keeps all five digits.
+                Sp_Pos = 5;
                 if (Dig[4] == 0)
                 {
                     Sp_Pos = 4;

@@ -770,7 +770,7 @@ namespace RenroNor
             String text = "";
             this.Text = string.Format("{0}", AssemblyTitle);
 
-            if (mb.Open(lstPorts.SelectedItem.ToString(), Convert.ToInt32(lstBaudrate.SelectedItem.ToString()), 8, paritets_Sys[lstParitet.SelectedIndex], stopbits_Sys[lstStopbit.SelectedIndex]))
+            if (mb.Open(Convert.ToString(lstPorts.SelectedItem), Convert.ToInt32(lstBaudrate.SelectedItem.ToString()), 8, paritets_Sys[lstParitet.SelectedIndex], stopbits_Sys[lstStopbit.SelectedIndex]))
             {
                 short[] read_register_value_0 = new short[1];
 

@@ -361,7 +361,7 @@ namespace RenroNor
             String S = "";
             // If the port does not open, no address is polled, but Close is still called and the
             // settings are still restored.
-            if (mb.Open(lstPorts.SelectedItem.ToString(), Convert.ToInt32(lstBaudrate.SelectedItem.ToString()),
+            if (mb.Open(Convert.ToString(lstPorts.SelectedItem), Convert.ToInt32(lstBaudrate.SelectedItem.ToString()),
                 8, paritets_Sys[lstParitet.SelectedIndex], stopbits_Sys[lstStopbit.SelectedIndex]))
                 {
             // i is a byte and the loop stops at 247, so it never reaches the point where i++ would

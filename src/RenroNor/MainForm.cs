@@ -50,6 +50,8 @@ namespace RenroNor
         string General_Slave_Serial_ID_text = "";
 
         System.Timers.Timer timer_strelka = new System.Timers.Timer();
+        // Held by the poll tick that is talking to the device.
+        readonly object pollLock = new object();
         System.Timers.Timer timer_buf_strelka = new System.Timers.Timer();
 
         string Log_File_PathName = @"";
@@ -278,7 +280,11 @@ namespace RenroNor
         #region Poll Button Events
         private void timer_Elapsed(System.Object sender, System.Timers.ElapsedEventArgs e)
         {
-            PollFunction();
+            // The read timeout can outlast the poll interval, so a tick that comes while the
+            // previous one still waits for the device is skipped: one thread at a time uses the port.
+            if (!System.Threading.Monitor.TryEnter(pollLock)) return;
+            try { PollFunction(); }
+            finally { System.Threading.Monitor.Exit(pollLock); }
         }
 
         private void timer_timeout_Elapsed(System.Object sender, System.Timers.ElapsedEventArgs e)
@@ -583,7 +589,7 @@ namespace RenroNor
             pollCount = 0;
 
             // Open communications...
-            if (mb.Open(lstPorts.SelectedItem.ToString(), Convert.ToInt32(lstBaudrate.SelectedItem.ToString()), 8, paritets_Sys[lstParitet.SelectedIndex], stopbits_Sys[lstStopbit.SelectedIndex]) == true)
+            if (mb.Open(Convert.ToString(lstPorts.SelectedItem), Convert.ToInt32(lstBaudrate.SelectedItem.ToString()), 8, paritets_Sys[lstParitet.SelectedIndex], stopbits_Sys[lstStopbit.SelectedIndex]) == true)
             {
                 // Disable start button
                 btnStart.Enabled = false;
@@ -607,7 +613,7 @@ namespace RenroNor
                 // AutoReset is false, so this timer fires once unless PollFunction restarts it.
                 // The lost flag is cleared right after Start, so a new session begins in the
                 // connected state.
-                if (numericUpDown_timeout.Text != "") { timer_timeout.Interval = 1000 * Convert.ToDouble(numericUpDown_timeout.Text); } else { timer_timeout.Interval = Convert.ToDouble(TimeoutRate); }
+                if (numericUpDown_timeout.Text != "") { timer_timeout.Interval = 1000 * Convert.ToDouble(numericUpDown_timeout.Text); } else { timer_timeout.Interval = 1000 * Convert.ToDouble(TimeoutRate); }
                 timer_timeout.Start();
                 valueRS_is_lost = false;
 
@@ -734,7 +740,7 @@ namespace RenroNor
                         // flag is raised only after a full timeout period passes with no answer.
                         // The control's value is in seconds and is multiplied by 1000, so 2
                         // becomes 2000 ms.
-                        if (numericUpDown_timeout.Text != "") { timer_timeout.Interval = 1000 * Convert.ToDouble(numericUpDown_timeout.Text); } else { timer_timeout.Interval = Convert.ToDouble(TimeoutRate); }
+                        if (numericUpDown_timeout.Text != "") { timer_timeout.Interval = 1000 * Convert.ToDouble(numericUpDown_timeout.Text); } else { timer_timeout.Interval = 1000 * Convert.ToDouble(TimeoutRate); }
                         timer_timeout.Start();
                         valueRS_is_lost = false;
                     }

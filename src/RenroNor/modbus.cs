@@ -21,7 +21,6 @@ namespace RenroNor
             // reopening. DTR is left off: a pseudo-terminal has no modem lines.
             if (!sp.IsOpen)
             {
-                sp.PortName = portName;
                 sp.BaudRate = baudRate;
                 sp.DataBits = databits;
                 sp.Parity = parity;
@@ -30,6 +29,8 @@ namespace RenroNor
                 sp.WriteTimeout = WriteTimeout_millisecond;
                 try
                 {
+                    // An empty name (no port chosen) throws here and fails like an absent port.
+                    sp.PortName = portName;
                     sp.Open();
                 }
                 catch (Exception e)

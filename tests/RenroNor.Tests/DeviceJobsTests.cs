@@ -74,6 +74,16 @@ public class DeviceJobsTests : IDisposable
     Assert.Equal("img_miniled_red", Image("pictureBox_miniled"));
     Assert.Equal("Устройство 9 не найдено", C<Label>("label_miniled").Text);
     Assert.False(C<Button>("btnStart").Enabled);
+
+    // No port chosen: the probe fails red and gives the settings back, Start reports the failed open.
+    Probe(5);
+    C<ComboBox>("lstPorts").SelectedIndex = -1;
+    d.Click("button_ReadSlaveID");
+    Assert.Equal("img_miniled_red", Image("pictureBox_miniled"));
+    Assert.True(C<Panel>("mini_panel_Nastroyki").Enabled);
+    d.Click("btnStart");
+    Assert.StartsWith("Ошибка открытия", Status);
+    Assert.True(C<Button>("btnStart").Enabled);
   }
 
   [Fact]
@@ -131,6 +141,18 @@ public class DeviceJobsTests : IDisposable
   public void DeviceGoneMarksTheLinkLostAndAFailedWriteRedAfterThreeTries()
   {
     StartPolling();
+    // A silent device: the 600 ms read timeout outlasts the 200 ms poll interval, yet one poll at
+    // a time talks to the port.
+    device.Signal("STOP");
+    int polls = d.Get<int>("pollCount");
+    d.WaitFor(() => false, 2);
+    polls = d.Get<int>("pollCount") - polls;
+    device.Signal("CONT");
+    Assert.InRange(polls, 1, 5);
+    Assert.True(d.WaitFor(() => !d.Get<bool>("valueRS_is_lost")));
+
+    C<RadioButton>("radio_Zak_Point1").Checked = true;
+    C<TextBox>("textBox_Clb_LO").Text = "321";
     device.Dispose();
     var gone = DateTime.Now;
     Assert.True(d.WaitFor(() => d.Get<bool>("valueRS_is_lost") && Image("pictureBox_LED") == "led_false"));
@@ -139,6 +161,11 @@ public class DeviceJobsTests : IDisposable
     d.Click("btn_Write_FILTER");
     Assert.Equal("(3 запись)", C<ToolStripStatusLabel>("tool_label_popytka_step").Text);
     Assert.Equal(Color.Red, C<Label>("label_FILTER").ForeColor);
+    // A failed read keeps what the box showed, and a failed point read reports the link's error.
+    d.Click("btn_Read_Clb_LO");
+    Assert.Equal("321", C<TextBox>("textBox_Clb_LO").Text);
+    Assert.False((bool)d.Call("ReadButton", "Zak_Dot"));
+    Assert.StartsWith("Ошибка в чтении", Status);
   }
 
   [Fact]

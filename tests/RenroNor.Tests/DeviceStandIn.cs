@@ -30,6 +30,9 @@ class DeviceStandIn : IDisposable
     d.Click("button_ReadSlaveID");
   }
 
+  // Sends the stand-in a signal: STOP leaves the port open with nothing answering, CONT resumes.
+  public void Signal(string name) => Process.Start("kill", "-" + name + " " + device.Id).WaitForExit();
+
   public void Dispose()
   {
     if (!device.HasExited) Process.Start("kill", device.Id.ToString()).WaitForExit();

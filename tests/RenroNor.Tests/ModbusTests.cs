@@ -52,11 +52,12 @@ public class ModbusTests : IDisposable
 }
 
 // The ASCII device's serial class (src/ASCII_EL) writes to a pseudo-terminal that python3 links
-// under a port name; the script prints the frame it got, up to the line end, in hex.
+// under a port name; the script prints the frame it got, up to the line end, in hex (or ends
+// after 10 s).
 public class AsciiModbusTests
 {
   const string Port = "/dev/ttyUSB8";
-  const string Catch = "import os,pty,sys,tty\nm,s=pty.openpty();tty.setraw(s)\n" +
+  const string Catch = "import os,pty,signal,sys,tty\nsignal.alarm(10);m,s=pty.openpty();tty.setraw(s)\n" +
     "os.path.lexists(sys.argv[1]) and os.remove(sys.argv[1])\nos.symlink(os.ttyname(s),sys.argv[1]);print('ready',flush=True)\n" +
     "b=b''\nwhile not b.endswith(b'\\r'): b+=os.read(m,64)\nos.remove(sys.argv[1]);print(b.hex(),flush=True)\n";
 
