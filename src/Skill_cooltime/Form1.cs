@@ -279,14 +279,16 @@ namespace Skill_cooltime
                         _form2.Show();
                         ShowSizingFrame(_form2, _form2.pictureBox1);
                         ShowPlainFrame(_form2, _form2.pictureBox1);
-                        backgroundWorker1.RunWorkerAsync();
+                        // A capture still running, or its timer still pending, from before a quick
+                        // F9 off and on goes on by itself.
+                        if (!backgroundWorker1.IsBusy && !timer1.Enabled) backgroundWorker1.RunWorkerAsync();
                         if (chk_Sub.Checked)
                         {
                             m_is_sub_show = true;
                             _form2_sub.Show();
                             ShowSizingFrame(_form2_sub, _form2_sub.pictureBox1);
                             ShowPlainFrame(_form2_sub, _form2_sub.pictureBox1);
-                            backgroundWorker1_sub.RunWorkerAsync();
+                            if (!backgroundWorker1_sub.IsBusy && !timer1_sub.Enabled) backgroundWorker1_sub.RunWorkerAsync();
                         }
                     }
                     break;
@@ -545,9 +547,11 @@ namespace Skill_cooltime
             {
                 graphics.CopyFromScreen(m_SkillRange_Loacation, new Point(0, 0), bmpScreenCapture.Size);
             }
-            using (MemoryStream stream = new MemoryStream())
+            using (Bitmap resized = resizeImage(bmpScreenCapture, m_viewimg_X, m_viewimg_Y))
             {
-                resizeImage(bmpScreenCapture, m_viewimg_X, m_viewimg_Y).Save(stream, ImageFormat.Png);
+                // The image reads its stream for as long as it lives, so the stream stays open.
+                MemoryStream stream = new MemoryStream();
+                resized.Save(stream, ImageFormat.Png);
                 stream.Position = 0L;
                 m_img_Que.Enqueue(Image.FromStream(stream));
             }
@@ -560,9 +564,11 @@ namespace Skill_cooltime
             {
                 graphics.CopyFromScreen(m_SkillRange_Loacation_sub, new Point(0, 0), bmpScreenCapture_sub.Size);
             }
-            using (MemoryStream stream = new MemoryStream())
+            using (Bitmap resized = resizeImage(bmpScreenCapture_sub, m_viewimg_X_sub, m_viewimg_Y_sub))
             {
-                resizeImage(bmpScreenCapture_sub, m_viewimg_X_sub, m_viewimg_Y_sub).Save(stream, ImageFormat.Png);
+                // The image reads its stream for as long as it lives, so the stream stays open.
+                MemoryStream stream = new MemoryStream();
+                resized.Save(stream, ImageFormat.Png);
                 stream.Position = 0L;
                 m_img_Que_sub.Enqueue(Image.FromStream(stream));
             }
@@ -656,10 +662,8 @@ namespace Skill_cooltime
 
         public Image byteArrayToImage(byte[] byteArrayIn)
         {
-            using (MemoryStream stream = new MemoryStream(byteArrayIn))
-            {
-                return Image.FromStream(stream);
-            }
+            // The stream stays open with the image, which reads it for as long as it lives.
+            return Image.FromStream(new MemoryStream(byteArrayIn));
         }
 
         private void metroCheckBox1_CheckedChanged(object sender, EventArgs e)
