@@ -139,7 +139,7 @@ namespace ASCII_EL
                 a += message[i];
             }
 
-            string sCRChigh = Convert.ToString(string.Format("{0:X2}", a));
+            string sCRChigh = string.Format("{0:X2}", a);
 
             CRC[0] = ASCII_to_Char( Convert.ToString(sCRChigh[0]));
             CRC[1] = ASCII_to_Char( Convert.ToString(sCRChigh[1]));
@@ -156,7 +156,7 @@ namespace ASCII_EL
 
 
 
-            string sCRChigh = Convert.ToString(string.Format("{0:X2}", a));
+            string sCRChigh = string.Format("{0:X2}", a);
 
             CRC[0] = ASCII_to_Char( Convert.ToString(sCRChigh[0]));
             CRC[1] = ASCII_to_Char( Convert.ToString(sCRChigh[1]));
@@ -171,7 +171,7 @@ namespace ASCII_EL
                 a += message[i];
             }
 
-            string sCRChigh = Convert.ToString(string.Format("{0:X2}", a));
+            string sCRChigh = string.Format("{0:X2}", a);
 
             CRC[0] = ASCII_to_Char( Convert.ToString(sCRChigh[0]));
             CRC[1] = ASCII_to_Char( Convert.ToString(sCRChigh[1]));
@@ -181,7 +181,7 @@ namespace ASCII_EL
         {
             byte[] CRC = new byte[2];
             // The address becomes two uppercase hex characters, so 10 gives "0A".
-            string sHi = Convert.ToString(string.Format("{0:X2}", address));
+            string sHi = string.Format("{0:X2}", address);
             message[0] = ASCII_to_Char("#");
             message[1] = ASCII_to_Char(Convert.ToString(sHi[0]));
             message[2] = ASCII_to_Char(Convert.ToString(sHi[1]));        

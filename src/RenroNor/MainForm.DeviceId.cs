@@ -334,7 +334,7 @@ namespace RenroNor
 
             DateTime newTime = System.DateTime.ParseExact(TimeString, "HH:mm:ss.fff", provider);
 
-            Boolean sender18_ok = false;
+            Boolean sender17_ok = false;
             // The caller's timeouts and pause are saved here and restored after the scan, so the
             // short values below affect only this search.
             int oldReadTimeout = mb.ReadTimeout_millisecond;
@@ -372,7 +372,7 @@ namespace RenroNor
             {
                 // dataToRead holds one register. On success, element 0 is taken as the device
                 // code.
-                sender18_ok = mb.SendFc17(i, ref dataToRead);
+                sender17_ok = mb.SendFc17(i, ref dataToRead);
 
                 DateTime E = newTime;
                 SyncTime = DateTime.Now;
@@ -385,7 +385,7 @@ namespace RenroNor
                 S = TimeString + "(" + Convert.ToString((newTime.Ticks - E.Ticks) / TimeSpan.TicksPerMillisecond) +
                 ") - Устройство с адресом " + Convert.ToString(i) + ": ";
 
-                if (sender18_ok)
+                if (sender17_ok)
                 {
                     // Each device that answers overwrites General_Slave_Serial_ID, so after the
                     // scan it holds the code of the last device found.

@@ -467,7 +467,7 @@ namespace RenroNor
             }
         }
 
-        private void Form2_SizeChanged(object sender, EventArgs e)
+        private void MainForm_SizeChanged(object sender, EventArgs e)
         {
             Size_of_Form_is_Changed = true;
         }

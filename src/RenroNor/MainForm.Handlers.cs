@@ -47,7 +47,7 @@ namespace RenroNor
             Match match = ergex.Match(input);
             
             String results="0";
-            if (match.Success) results=match.Groups[0].Value.ToString();
+            if (match.Success) results=match.Groups[0].Value;
             MessageBox.Show(results);
         }
         #endregion
@@ -348,17 +348,17 @@ namespace RenroNor
                 Match match = ergex.Match(s);
                 if (match.Success == true)
                 {
-                    string input = match.Groups[1].Value.ToString();
+                    string input = match.Groups[1].Value;
                     DateTime result;
                     // An unparsable timestamp leaves result as DateTime.MinValue, and the point is
                     // still added.
                     DateTime.TryParse(input, out result);
                     Double x_p;
-                    x_p = (Convert.ToDouble(match.Groups[2].Value.ToString()));
+                    x_p = (Convert.ToDouble(match.Groups[2].Value));
                     _data_x.Add((XDate)result);
                     _data.Add(x_p);
 
-                    check_timeStamp = match.Groups[1].Value.ToString();
+                    check_timeStamp = match.Groups[1].Value;
                 }
             }
             return (check_timeStamp);

@@ -811,7 +811,7 @@ namespace RenroNor
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Load += new System.EventHandler(this.MainForm_Load);
             this.Deactivate += new System.EventHandler(this.MainForm_Deactivate);
-            this.SizeChanged += new System.EventHandler(this.Form2_SizeChanged);
+            this.SizeChanged += new System.EventHandler(this.MainForm_SizeChanged);
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_timeout)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox3)).EndInit();

@@ -15,7 +15,7 @@ namespace RenroNor
         /// </summary>
         private void InitializeComponentPart2()
         {
-            ComponentResourceManager manager2 = new ComponentResourceManager(typeof(MainForm));
+            ComponentResourceManager resources = new ComponentResourceManager(typeof(MainForm));
             this.groupBox31.Controls.Add(this.txtWrite_Ind_Timeout);
             this.groupBox31.Controls.Add(this.btnWrite_Ind_Timeout);
             this.groupBox31.Controls.Add(this.label_Ind_Timeout);
@@ -25,7 +25,7 @@ namespace RenroNor
             this.groupBox31.TabIndex = 0x2b;
             this.groupBox31.TabStop = false;
             this.groupBox31.Text = "Время ожидания нового значения ( 0 - бесконечность)";
-            this.btnRead_Ind_Timeout.Image = (Image) manager2.GetObject("btnRead_Ind_Timeout.Image");
+            this.btnRead_Ind_Timeout.Image = (Image) resources.GetObject("btnRead_Ind_Timeout.Image");
             this.btnRead_Ind_Timeout.ImageAlign = ContentAlignment.MiddleLeft;
             this.btnRead_Ind_Timeout.Location = new Point(0x11a, 0x11);
             this.btnRead_Ind_Timeout.Name = "btnRead_Ind_Timeout";
@@ -41,7 +41,7 @@ namespace RenroNor
             this.txtWrite_Ind_Timeout.Size = new Size(0x38, 20);
             this.txtWrite_Ind_Timeout.TabIndex = 0x12;
             this.txtWrite_Ind_Timeout.Value = new decimal(new int[] { 5, 0, 0, 0 });
-            this.btnWrite_Ind_Timeout.Image = (Image) manager2.GetObject("btnWrite_Ind_Timeout.Image");
+            this.btnWrite_Ind_Timeout.Image = (Image) resources.GetObject("btnWrite_Ind_Timeout.Image");
             this.btnWrite_Ind_Timeout.ImageAlign = ContentAlignment.MiddleLeft;
             this.btnWrite_Ind_Timeout.Location = new Point(0xc1, 0x11);
             this.btnWrite_Ind_Timeout.Name = "btnWrite_Ind_Timeout";
@@ -67,7 +67,7 @@ namespace RenroNor
             this.groupBox17.TabIndex = 0x2a;
             this.groupBox17.TabStop = false;
             this.groupBox17.Text = "Позиция децимальной точки";
-            this.btnRead_Indicator_AutoPoint.Image = (Image) manager2.GetObject("btnRead_Indicator_AutoPoint.Image");
+            this.btnRead_Indicator_AutoPoint.Image = (Image) resources.GetObject("btnRead_Indicator_AutoPoint.Image");
             this.btnRead_Indicator_AutoPoint.ImageAlign = ContentAlignment.MiddleLeft;
             this.btnRead_Indicator_AutoPoint.Location = new Point(0x11a, 0x13);
             this.btnRead_Indicator_AutoPoint.Name = "btnRead_Indicator_AutoPoint";
@@ -77,7 +77,7 @@ namespace RenroNor
             this.btnRead_Indicator_AutoPoint.TextImageRelation = TextImageRelation.ImageBeforeText;
             this.btnRead_Indicator_AutoPoint.UseVisualStyleBackColor = true;
             this.btnRead_Indicator_AutoPoint.Click += new EventHandler(this.btnRead_Indicator_AutoPoint_Click);
-            this.btnWrite_Indicator_AutoPoint.Image = (Image) manager2.GetObject("btnWrite_Indicator_AutoPoint.Image");
+            this.btnWrite_Indicator_AutoPoint.Image = (Image) resources.GetObject("btnWrite_Indicator_AutoPoint.Image");
             this.btnWrite_Indicator_AutoPoint.ImageAlign = ContentAlignment.MiddleLeft;
             this.btnWrite_Indicator_AutoPoint.Location = new Point(0xc1, 0x13);
             this.btnWrite_Indicator_AutoPoint.Name = "btnWrite_Indicator_AutoPoint";
@@ -119,7 +119,7 @@ namespace RenroNor
             this.radio_IndPoint4.TabStop = true;
             this.radio_IndPoint4.UseVisualStyleBackColor = true;
             this.radio_IndPoint4.CheckedChanged += new EventHandler(this.radio_IndPoint4_CheckedChanged);
-            this.btnWrite_Ind_Dot.Image = (Image) manager2.GetObject("btnWrite_Ind_Dot.Image");
+            this.btnWrite_Ind_Dot.Image = (Image) resources.GetObject("btnWrite_Ind_Dot.Image");
             this.btnWrite_Ind_Dot.ImageAlign = ContentAlignment.MiddleLeft;
             this.btnWrite_Ind_Dot.Location = new Point(0x109, 3);
             this.btnWrite_Ind_Dot.Name = "btnWrite_Ind_Dot";
@@ -164,7 +164,7 @@ namespace RenroNor
             this.panel_IndPoint3.Size = new Size(0x31, 0x3d);
             this.panel_IndPoint3.TabIndex = 0x2a;
             this.panel_IndPoint3.Visible = false;
-            this.btnRead_Ind_Dot.Image = (Image) manager2.GetObject("btnRead_Ind_Dot.Image");
+            this.btnRead_Ind_Dot.Image = (Image) resources.GetObject("btnRead_Ind_Dot.Image");
             this.btnRead_Ind_Dot.ImageAlign = ContentAlignment.MiddleLeft;
             this.btnRead_Ind_Dot.Location = new Point(0x109, 0x1b);
             this.btnRead_Ind_Dot.Name = "btnRead_Ind_Dot";
@@ -187,7 +187,7 @@ namespace RenroNor
             this.panel_IndPoint4.Size = new Size(0x31, 0x3d);
             this.panel_IndPoint4.TabIndex = 0x29;
             this.panel_IndPoint4.Visible = false;
-            this.picture_IND_POINT.Image = (Image) manager2.GetObject("picture_IND_POINT.Image");
+            this.picture_IND_POINT.Image = (Image) resources.GetObject("picture_IND_POINT.Image");
             this.picture_IND_POINT.Location = new Point(7, 9);
             this.picture_IND_POINT.Name = "picture_IND_POINT";
             this.picture_IND_POINT.Size = new Size(0xfc, 60);
@@ -238,7 +238,7 @@ namespace RenroNor
             this.label_Ind_Integer.Size = new Size(0x5c, 13);
             this.label_Ind_Integer.TabIndex = 9;
             this.label_Ind_Integer.Text = "В формате Int16:";
-            this.btnRead_Ind_Integer.Image = (Image) manager2.GetObject("btnRead_Ind_Integer.Image");
+            this.btnRead_Ind_Integer.Image = (Image) resources.GetObject("btnRead_Ind_Integer.Image");
             this.btnRead_Ind_Integer.ImageAlign = ContentAlignment.MiddleLeft;
             this.btnRead_Ind_Integer.Location = new Point(0x117, 3);
             this.btnRead_Ind_Integer.Name = "btnRead_Ind_Integer";
@@ -248,7 +248,7 @@ namespace RenroNor
             this.btnRead_Ind_Integer.TextImageRelation = TextImageRelation.ImageBeforeText;
             this.btnRead_Ind_Integer.UseVisualStyleBackColor = true;
             this.btnRead_Ind_Integer.Click += new EventHandler(this.btnRead_Ind_Integer_Click);
-            this.btnWrite_Ind_Integer.Image = (Image) manager2.GetObject("btnWrite_Ind_Integer.Image");
+            this.btnWrite_Ind_Integer.Image = (Image) resources.GetObject("btnWrite_Ind_Integer.Image");
             this.btnWrite_Ind_Integer.ImageAlign = ContentAlignment.MiddleLeft;
             this.btnWrite_Ind_Integer.Location = new Point(190, 3);
             this.btnWrite_Ind_Integer.Name = "btnWrite_Ind_Integer";
@@ -268,7 +268,7 @@ namespace RenroNor
             this.txtWrite_Ind_Float.Name = "txtWrite_Ind_Float";
             this.txtWrite_Ind_Float.Size = new Size(0x52, 20);
             this.txtWrite_Ind_Float.TabIndex = 13;
-            this.btnRead_Ind_Float.Image = (Image) manager2.GetObject("btnRead_Ind_Float.Image");
+            this.btnRead_Ind_Float.Image = (Image) resources.GetObject("btnRead_Ind_Float.Image");
             this.btnRead_Ind_Float.ImageAlign = ContentAlignment.MiddleLeft;
             this.btnRead_Ind_Float.Location = new Point(0x11a, 0x12);
             this.btnRead_Ind_Float.Name = "btnRead_Ind_Float";
@@ -278,7 +278,7 @@ namespace RenroNor
             this.btnRead_Ind_Float.TextImageRelation = TextImageRelation.ImageBeforeText;
             this.btnRead_Ind_Float.UseVisualStyleBackColor = true;
             this.btnRead_Ind_Float.Click += new EventHandler(this.btnRead_Ind_Float_Click);
-            this.btnWrite_Ind_Float.Image = (Image) manager2.GetObject("btnWrite_Ind_Float.Image");
+            this.btnWrite_Ind_Float.Image = (Image) resources.GetObject("btnWrite_Ind_Float.Image");
             this.btnWrite_Ind_Float.ImageAlign = ContentAlignment.MiddleLeft;
             this.btnWrite_Ind_Float.Location = new Point(0xc1, 0x12);
             this.btnWrite_Ind_Float.Name = "btnWrite_Ind_Float";
@@ -313,7 +313,7 @@ namespace RenroNor
             this.groupBox28.TabStop = false;
             this.groupBox28.Text = "Уставка";
             this.groupBox28.Visible = false;
-            this.btnRead_Ind_MiganieUstavka.Image = (Image) manager2.GetObject("btnRead_Ind_MiganieUstavka.Image");
+            this.btnRead_Ind_MiganieUstavka.Image = (Image) resources.GetObject("btnRead_Ind_MiganieUstavka.Image");
             this.btnRead_Ind_MiganieUstavka.ImageAlign = ContentAlignment.MiddleLeft;
             this.btnRead_Ind_MiganieUstavka.Location = new Point(0x11a, 40);
             this.btnRead_Ind_MiganieUstavka.Name = "btnRead_Ind_MiganieUstavka";
@@ -323,7 +323,7 @@ namespace RenroNor
             this.btnRead_Ind_MiganieUstavka.TextImageRelation = TextImageRelation.ImageBeforeText;
             this.btnRead_Ind_MiganieUstavka.UseVisualStyleBackColor = true;
             this.btnRead_Ind_MiganieUstavka.Click += new EventHandler(this.btnRead_Ind_MiganieUstavka_Click);
-            this.btnWrite_Ind_MiganieUstavka.Image = (Image) manager2.GetObject("btnWrite_Ind_MiganieUstavka.Image");
+            this.btnWrite_Ind_MiganieUstavka.Image = (Image) resources.GetObject("btnWrite_Ind_MiganieUstavka.Image");
             this.btnWrite_Ind_MiganieUstavka.ImageAlign = ContentAlignment.MiddleLeft;
             this.btnWrite_Ind_MiganieUstavka.Location = new Point(0xc1, 40);
             this.btnWrite_Ind_MiganieUstavka.Name = "btnWrite_Ind_MiganieUstavka";
@@ -333,7 +333,7 @@ namespace RenroNor
             this.btnWrite_Ind_MiganieUstavka.TextImageRelation = TextImageRelation.ImageBeforeText;
             this.btnWrite_Ind_MiganieUstavka.UseVisualStyleBackColor = true;
             this.btnWrite_Ind_MiganieUstavka.Click += new EventHandler(this.btnWrite_Ind_MiganieUstavka_Click);
-            this.btnRead_Ind_Ustavka.Image = (Image) manager2.GetObject("btnRead_Ind_Ustavka.Image");
+            this.btnRead_Ind_Ustavka.Image = (Image) resources.GetObject("btnRead_Ind_Ustavka.Image");
             this.btnRead_Ind_Ustavka.ImageAlign = ContentAlignment.MiddleLeft;
             this.btnRead_Ind_Ustavka.Location = new Point(0x11a, 14);
             this.btnRead_Ind_Ustavka.Name = "btnRead_Ind_Ustavka";
@@ -347,7 +347,7 @@ namespace RenroNor
             this.txtWrite_Ind_Ustavka.Name = "txtWrite_Ind_Ustavka";
             this.txtWrite_Ind_Ustavka.Size = new Size(0x52, 20);
             this.txtWrite_Ind_Ustavka.TabIndex = 0x2a;
-            this.btnWrite_Ind_Ustavka.Image = (Image) manager2.GetObject("btnWrite_Ind_Ustavka.Image");
+            this.btnWrite_Ind_Ustavka.Image = (Image) resources.GetObject("btnWrite_Ind_Ustavka.Image");
             this.btnWrite_Ind_Ustavka.ImageAlign = ContentAlignment.MiddleLeft;
             this.btnWrite_Ind_Ustavka.Location = new Point(0xc1, 14);
             this.btnWrite_Ind_Ustavka.Name = "btnWrite_Ind_Ustavka";
@@ -431,42 +431,42 @@ namespace RenroNor
             this.panel_Ind_View4.Size = new Size(0x31, 0x3d);
             this.panel_Ind_View4.TabIndex = 0x2a;
             this.panel_Ind_View4.Visible = false;
-            this.seg4_g.Image = (Image) manager2.GetObject("seg4_g.Image");
+            this.seg4_g.Image = (Image) resources.GetObject("seg4_g.Image");
             this.seg4_g.Location = new Point(20, 0x2e);
             this.seg4_g.Name = "seg4_g";
             this.seg4_g.Size = new Size(0x18, 6);
             this.seg4_g.SizeMode = PictureBoxSizeMode.AutoSize;
             this.seg4_g.TabIndex = 0x42;
             this.seg4_g.TabStop = false;
-            this.seg3_g.Image = (Image) manager2.GetObject("seg3_g.Image");
+            this.seg3_g.Image = (Image) resources.GetObject("seg3_g.Image");
             this.seg3_g.Location = new Point(0x45, 0x2e);
             this.seg3_g.Name = "seg3_g";
             this.seg3_g.Size = new Size(0x18, 6);
             this.seg3_g.SizeMode = PictureBoxSizeMode.AutoSize;
             this.seg3_g.TabIndex = 0x43;
             this.seg3_g.TabStop = false;
-            this.seg1_g.Image = (Image) manager2.GetObject("seg1_g.Image");
+            this.seg1_g.Image = (Image) resources.GetObject("seg1_g.Image");
             this.seg1_g.Location = new Point(0xa9, 0x2e);
             this.seg1_g.Name = "seg1_g";
             this.seg1_g.Size = new Size(0x18, 6);
             this.seg1_g.SizeMode = PictureBoxSizeMode.AutoSize;
             this.seg1_g.TabIndex = 0x45;
             this.seg1_g.TabStop = false;
-            this.seg2_g.Image = (Image) manager2.GetObject("seg2_g.Image");
+            this.seg2_g.Image = (Image) resources.GetObject("seg2_g.Image");
             this.seg2_g.Location = new Point(0x77, 0x2e);
             this.seg2_g.Name = "seg2_g";
             this.seg2_g.Size = new Size(0x18, 6);
             this.seg2_g.SizeMode = PictureBoxSizeMode.AutoSize;
             this.seg2_g.TabIndex = 0x44;
             this.seg2_g.TabStop = false;
-            this.seg0_g.Image = (Image) manager2.GetObject("seg0_g.Image");
+            this.seg0_g.Image = (Image) resources.GetObject("seg0_g.Image");
             this.seg0_g.Location = new Point(0xdb, 0x2e);
             this.seg0_g.Name = "seg0_g";
             this.seg0_g.Size = new Size(0x18, 6);
             this.seg0_g.SizeMode = PictureBoxSizeMode.AutoSize;
             this.seg0_g.TabIndex = 70;
             this.seg0_g.TabStop = false;
-            this.seg4_c.Image = (Image) manager2.GetObject("seg4_c.Image");
+            this.seg4_c.Image = (Image) resources.GetObject("seg4_c.Image");
             this.seg4_c.Location = new Point(0x27, 0x31);
             this.seg4_c.Name = "seg4_c";
             this.seg4_c.Size = new Size(9, 30);
@@ -474,7 +474,7 @@ namespace RenroNor
             this.seg4_c.TabIndex = 0x2e;
             this.seg4_c.TabStop = false;
             this.seg4_c.Visible = false;
-            this.seg3_f.Image = (Image) manager2.GetObject("seg3_f.Image");
+            this.seg3_f.Image = (Image) resources.GetObject("seg3_f.Image");
             this.seg3_f.Location = new Point(0x3f, 0x13);
             this.seg3_f.Name = "seg3_f";
             this.seg3_f.Size = new Size(9, 30);
@@ -482,7 +482,7 @@ namespace RenroNor
             this.seg3_f.TabIndex = 0x3e;
             this.seg3_f.TabStop = false;
             this.seg3_f.Visible = false;
-            this.seg4_b.Image = (Image) manager2.GetObject("seg4_b.Image");
+            this.seg4_b.Image = (Image) resources.GetObject("seg4_b.Image");
             this.seg4_b.Location = new Point(0x2b, 0x13);
             this.seg4_b.Name = "seg4_b";
             this.seg4_b.Size = new Size(9, 30);
@@ -490,7 +490,7 @@ namespace RenroNor
             this.seg4_b.TabIndex = 0x29;
             this.seg4_b.TabStop = false;
             this.seg4_b.Visible = false;
-            this.seg3_b.Image = (Image) manager2.GetObject("seg3_b.Image");
+            this.seg3_b.Image = (Image) resources.GetObject("seg3_b.Image");
             this.seg3_b.Location = new Point(0x5c, 0x13);
             this.seg3_b.Name = "seg3_b";
             this.seg3_b.Size = new Size(9, 30);
@@ -498,7 +498,7 @@ namespace RenroNor
             this.seg3_b.TabIndex = 0x2a;
             this.seg3_b.TabStop = false;
             this.seg3_b.Visible = false;
-            this.seg0_f.Image = (Image) manager2.GetObject("seg0_f.Image");
+            this.seg0_f.Image = (Image) resources.GetObject("seg0_f.Image");
             this.seg0_f.Location = new Point(0xd5, 0x13);
             this.seg0_f.Name = "seg0_f";
             this.seg0_f.Size = new Size(9, 30);
@@ -506,7 +506,7 @@ namespace RenroNor
             this.seg0_f.TabIndex = 0x41;
             this.seg0_f.TabStop = false;
             this.seg0_f.Visible = false;
-            this.seg2_b.Image = (Image) manager2.GetObject("seg2_b.Image");
+            this.seg2_b.Image = (Image) resources.GetObject("seg2_b.Image");
             this.seg2_b.Location = new Point(0x8e, 0x13);
             this.seg2_b.Name = "seg2_b";
             this.seg2_b.Size = new Size(9, 30);
@@ -514,7 +514,7 @@ namespace RenroNor
             this.seg2_b.TabIndex = 0x2b;
             this.seg2_b.TabStop = false;
             this.seg2_b.Visible = false;
-            this.seg1_f.Image = (Image) manager2.GetObject("seg1_f.Image");
+            this.seg1_f.Image = (Image) resources.GetObject("seg1_f.Image");
             this.seg1_f.Location = new Point(0xa3, 0x13);
             this.seg1_f.Name = "seg1_f";
             this.seg1_f.Size = new Size(9, 30);
@@ -522,7 +522,7 @@ namespace RenroNor
             this.seg1_f.TabIndex = 0x40;
             this.seg1_f.TabStop = false;
             this.seg1_f.Visible = false;
-            this.seg1_b.Image = (Image) manager2.GetObject("seg1_b.Image");
+            this.seg1_b.Image = (Image) resources.GetObject("seg1_b.Image");
             this.seg1_b.Location = new Point(0xc0, 0x13);
             this.seg1_b.Name = "seg1_b";
             this.seg1_b.Size = new Size(9, 30);
@@ -530,7 +530,7 @@ namespace RenroNor
             this.seg1_b.TabIndex = 0x2c;
             this.seg1_b.TabStop = false;
             this.seg1_b.Visible = false;
-            this.seg2_f.Image = (Image) manager2.GetObject("seg2_f.Image");
+            this.seg2_f.Image = (Image) resources.GetObject("seg2_f.Image");
             this.seg2_f.Location = new Point(0x71, 0x13);
             this.seg2_f.Name = "seg2_f";
             this.seg2_f.Size = new Size(9, 30);
@@ -538,7 +538,7 @@ namespace RenroNor
             this.seg2_f.TabIndex = 0x3f;
             this.seg2_f.TabStop = false;
             this.seg2_f.Visible = false;
-            this.seg0_b.Image = (Image) manager2.GetObject("seg0_b.Image");
+            this.seg0_b.Image = (Image) resources.GetObject("seg0_b.Image");
             this.seg0_b.Location = new Point(0xf2, 0x13);
             this.seg0_b.Name = "seg0_b";
             this.seg0_b.Size = new Size(9, 30);
@@ -546,7 +546,7 @@ namespace RenroNor
             this.seg0_b.TabIndex = 0x2d;
             this.seg0_b.TabStop = false;
             this.seg0_b.Visible = false;
-            this.seg4_f.Image = (Image) manager2.GetObject("seg4_f.Image");
+            this.seg4_f.Image = (Image) resources.GetObject("seg4_f.Image");
             this.seg4_f.Location = new Point(14, 0x13);
             this.seg4_f.Name = "seg4_f";
             this.seg4_f.Size = new Size(9, 30);
@@ -554,7 +554,7 @@ namespace RenroNor
             this.seg4_f.TabIndex = 0x3d;
             this.seg4_f.TabStop = false;
             this.seg4_f.Visible = false;
-            this.seg3_c.Image = (Image) manager2.GetObject("seg3_c.Image");
+            this.seg3_c.Image = (Image) resources.GetObject("seg3_c.Image");
             this.seg3_c.Location = new Point(0x58, 0x31);
             this.seg3_c.Name = "seg3_c";
             this.seg3_c.Size = new Size(9, 30);
@@ -562,7 +562,7 @@ namespace RenroNor
             this.seg3_c.TabIndex = 0x2f;
             this.seg3_c.TabStop = false;
             this.seg3_c.Visible = false;
-            this.seg0_e.Image = (Image) manager2.GetObject("seg0_e.Image");
+            this.seg0_e.Image = (Image) resources.GetObject("seg0_e.Image");
             this.seg0_e.Location = new Point(210, 0x31);
             this.seg0_e.Name = "seg0_e";
             this.seg0_e.Size = new Size(9, 30);
@@ -570,7 +570,7 @@ namespace RenroNor
             this.seg0_e.TabIndex = 60;
             this.seg0_e.TabStop = false;
             this.seg0_e.Visible = false;
-            this.seg2_c.Image = (Image) manager2.GetObject("seg2_c.Image");
+            this.seg2_c.Image = (Image) resources.GetObject("seg2_c.Image");
             this.seg2_c.Location = new Point(0x8a, 0x31);
             this.seg2_c.Name = "seg2_c";
             this.seg2_c.Size = new Size(9, 30);
@@ -578,7 +578,7 @@ namespace RenroNor
             this.seg2_c.TabIndex = 0x30;
             this.seg2_c.TabStop = false;
             this.seg2_c.Visible = false;
-            this.seg1_e.Image = (Image) manager2.GetObject("seg1_e.Image");
+            this.seg1_e.Image = (Image) resources.GetObject("seg1_e.Image");
             this.seg1_e.Location = new Point(160, 0x31);
             this.seg1_e.Name = "seg1_e";
             this.seg1_e.Size = new Size(9, 30);
@@ -586,7 +586,7 @@ namespace RenroNor
             this.seg1_e.TabIndex = 0x3b;
             this.seg1_e.TabStop = false;
             this.seg1_e.Visible = false;
-            this.seg1_c.Image = (Image) manager2.GetObject("seg1_c.Image");
+            this.seg1_c.Image = (Image) resources.GetObject("seg1_c.Image");
             this.seg1_c.Location = new Point(0xbc, 0x31);
             this.seg1_c.Name = "seg1_c";
             this.seg1_c.Size = new Size(9, 30);
@@ -594,7 +594,7 @@ namespace RenroNor
             this.seg1_c.TabIndex = 0x31;
             this.seg1_c.TabStop = false;
             this.seg1_c.Visible = false;
-            this.seg2_e.Image = (Image) manager2.GetObject("seg2_e.Image");
+            this.seg2_e.Image = (Image) resources.GetObject("seg2_e.Image");
             this.seg2_e.Location = new Point(110, 0x31);
             this.seg2_e.Name = "seg2_e";
             this.seg2_e.Size = new Size(9, 30);
@@ -602,7 +602,7 @@ namespace RenroNor
             this.seg2_e.TabIndex = 0x3a;
             this.seg2_e.TabStop = false;
             this.seg2_e.Visible = false;
-            this.seg3_e.Image = (Image) manager2.GetObject("seg3_e.Image");
+            this.seg3_e.Image = (Image) resources.GetObject("seg3_e.Image");
             this.seg3_e.Location = new Point(60, 0x31);
             this.seg3_e.Name = "seg3_e";
             this.seg3_e.Size = new Size(9, 30);
@@ -610,7 +610,7 @@ namespace RenroNor
             this.seg3_e.TabIndex = 0x39;
             this.seg3_e.TabStop = false;
             this.seg3_e.Visible = false;
-            this.seg4_e.Image = (Image) manager2.GetObject("seg4_e.Image");
+            this.seg4_e.Image = (Image) resources.GetObject("seg4_e.Image");
             this.seg4_e.Location = new Point(11, 0x31);
             this.seg4_e.Name = "seg4_e";
             this.seg4_e.Size = new Size(9, 30);
@@ -618,7 +618,7 @@ namespace RenroNor
             this.seg4_e.TabIndex = 0x38;
             this.seg4_e.TabStop = false;
             this.seg4_e.Visible = false;
-            this.seg0_h.Image = (Image) manager2.GetObject("seg0_h.Image");
+            this.seg0_h.Image = (Image) resources.GetObject("seg0_h.Image");
             this.seg0_h.Location = new Point(0xf7, 0x47);
             this.seg0_h.Name = "seg0_h";
             this.seg0_h.Size = new Size(9, 8);
@@ -626,7 +626,7 @@ namespace RenroNor
             this.seg0_h.TabIndex = 0x4b;
             this.seg0_h.TabStop = false;
             this.seg0_h.Visible = false;
-            this.seg1_h.Image = (Image) manager2.GetObject("seg1_h.Image");
+            this.seg1_h.Image = (Image) resources.GetObject("seg1_h.Image");
             this.seg1_h.Location = new Point(0xc5, 0x47);
             this.seg1_h.Name = "seg1_h";
             this.seg1_h.Size = new Size(9, 8);
@@ -634,7 +634,7 @@ namespace RenroNor
             this.seg1_h.TabIndex = 0x4a;
             this.seg1_h.TabStop = false;
             this.seg1_h.Visible = false;
-            this.seg2_h.Image = (Image) manager2.GetObject("seg2_h.Image");
+            this.seg2_h.Image = (Image) resources.GetObject("seg2_h.Image");
             this.seg2_h.Location = new Point(0x93, 0x47);
             this.seg2_h.Name = "seg2_h";
             this.seg2_h.Size = new Size(9, 8);
@@ -642,7 +642,7 @@ namespace RenroNor
             this.seg2_h.TabIndex = 0x49;
             this.seg2_h.TabStop = false;
             this.seg2_h.Visible = false;
-            this.seg3_h.Image = (Image) manager2.GetObject("seg3_h.Image");
+            this.seg3_h.Image = (Image) resources.GetObject("seg3_h.Image");
             this.seg3_h.Location = new Point(0x61, 0x47);
             this.seg3_h.Name = "seg3_h";
             this.seg3_h.Size = new Size(9, 8);
@@ -650,7 +650,7 @@ namespace RenroNor
             this.seg3_h.TabIndex = 0x48;
             this.seg3_h.TabStop = false;
             this.seg3_h.Visible = false;
-            this.seg4_a.Image = (Image) manager2.GetObject("seg4_a.Image");
+            this.seg4_a.Image = (Image) resources.GetObject("seg4_a.Image");
             this.seg4_a.Location = new Point(0x17, 0x13);
             this.seg4_a.Name = "seg4_a";
             this.seg4_a.Size = new Size(0x16, 6);
@@ -658,7 +658,7 @@ namespace RenroNor
             this.seg4_a.TabIndex = 0x24;
             this.seg4_a.TabStop = false;
             this.seg4_a.Visible = false;
-            this.seg4_h.Image = (Image) manager2.GetObject("seg4_h.Image");
+            this.seg4_h.Image = (Image) resources.GetObject("seg4_h.Image");
             this.seg4_h.Location = new Point(0x30, 0x47);
             this.seg4_h.Name = "seg4_h";
             this.seg4_h.Size = new Size(9, 8);
@@ -666,7 +666,7 @@ namespace RenroNor
             this.seg4_h.TabIndex = 0x47;
             this.seg4_h.TabStop = false;
             this.seg4_h.Visible = false;
-            this.seg3_a.Image = (Image) manager2.GetObject("seg3_a.Image");
+            this.seg3_a.Image = (Image) resources.GetObject("seg3_a.Image");
             this.seg3_a.Location = new Point(0x48, 0x13);
             this.seg3_a.Name = "seg3_a";
             this.seg3_a.Size = new Size(0x16, 6);
@@ -674,7 +674,7 @@ namespace RenroNor
             this.seg3_a.TabIndex = 0x25;
             this.seg3_a.TabStop = false;
             this.seg3_a.Visible = false;
-            this.seg2_a.Image = (Image) manager2.GetObject("seg2_a.Image");
+            this.seg2_a.Image = (Image) resources.GetObject("seg2_a.Image");
             this.seg2_a.Location = new Point(0x7a, 0x13);
             this.seg2_a.Name = "seg2_a";
             this.seg2_a.Size = new Size(0x16, 6);
@@ -682,7 +682,7 @@ namespace RenroNor
             this.seg2_a.TabIndex = 0x26;
             this.seg2_a.TabStop = false;
             this.seg2_a.Visible = false;
-            this.seg1_a.Image = (Image) manager2.GetObject("seg1_a.Image");
+            this.seg1_a.Image = (Image) resources.GetObject("seg1_a.Image");
             this.seg1_a.Location = new Point(0xac, 0x13);
             this.seg1_a.Name = "seg1_a";
             this.seg1_a.Size = new Size(0x16, 6);
@@ -690,7 +690,7 @@ namespace RenroNor
             this.seg1_a.TabIndex = 0x27;
             this.seg1_a.TabStop = false;
             this.seg1_a.Visible = false;
-            this.seg0_a.Image = (Image) manager2.GetObject("seg0_a.Image");
+            this.seg0_a.Image = (Image) resources.GetObject("seg0_a.Image");
             this.seg0_a.Location = new Point(0xde, 0x13);
             this.seg0_a.Name = "seg0_a";
             this.seg0_a.Size = new Size(0x16, 6);
@@ -698,7 +698,7 @@ namespace RenroNor
             this.seg0_a.TabIndex = 40;
             this.seg0_a.TabStop = false;
             this.seg0_a.Visible = false;
-            this.seg4_d.Image = (Image) manager2.GetObject("seg4_d.Image");
+            this.seg4_d.Image = (Image) resources.GetObject("seg4_d.Image");
             this.seg4_d.Location = new Point(0x12, 0x49);
             this.seg4_d.Name = "seg4_d";
             this.seg4_d.Size = new Size(0x16, 6);
@@ -706,7 +706,7 @@ namespace RenroNor
             this.seg4_d.TabIndex = 0x33;
             this.seg4_d.TabStop = false;
             this.seg4_d.Visible = false;
-            this.seg3_d.Image = (Image) manager2.GetObject("seg3_d.Image");
+            this.seg3_d.Image = (Image) resources.GetObject("seg3_d.Image");
             this.seg3_d.Location = new Point(0x43, 0x49);
             this.seg3_d.Name = "seg3_d";
             this.seg3_d.Size = new Size(0x16, 6);
@@ -714,7 +714,7 @@ namespace RenroNor
             this.seg3_d.TabIndex = 0x34;
             this.seg3_d.TabStop = false;
             this.seg3_d.Visible = false;
-            this.seg0_d.Image = (Image) manager2.GetObject("seg0_d.Image");
+            this.seg0_d.Image = (Image) resources.GetObject("seg0_d.Image");
             this.seg0_d.Location = new Point(0xda, 0x49);
             this.seg0_d.Name = "seg0_d";
             this.seg0_d.Size = new Size(0x16, 6);
@@ -722,7 +722,7 @@ namespace RenroNor
             this.seg0_d.TabIndex = 0x37;
             this.seg0_d.TabStop = false;
             this.seg0_d.Visible = false;
-            this.seg2_d.Image = (Image) manager2.GetObject("seg2_d.Image");
+            this.seg2_d.Image = (Image) resources.GetObject("seg2_d.Image");
             this.seg2_d.Location = new Point(0x75, 0x49);
             this.seg2_d.Name = "seg2_d";
             this.seg2_d.Size = new Size(0x16, 6);
@@ -730,7 +730,7 @@ namespace RenroNor
             this.seg2_d.TabIndex = 0x35;
             this.seg2_d.TabStop = false;
             this.seg2_d.Visible = false;
-            this.seg1_d.Image = (Image) manager2.GetObject("seg1_d.Image");
+            this.seg1_d.Image = (Image) resources.GetObject("seg1_d.Image");
             this.seg1_d.Location = new Point(0xa8, 0x49);
             this.seg1_d.Name = "seg1_d";
             this.seg1_d.Size = new Size(0x16, 6);
@@ -738,7 +738,7 @@ namespace RenroNor
             this.seg1_d.TabIndex = 0x36;
             this.seg1_d.TabStop = false;
             this.seg1_d.Visible = false;
-            this.seg0_c.Image = (Image) manager2.GetObject("seg0_c.Image");
+            this.seg0_c.Image = (Image) resources.GetObject("seg0_c.Image");
             this.seg0_c.Location = new Point(0xee, 0x31);
             this.seg0_c.Name = "seg0_c";
             this.seg0_c.Size = new Size(9, 30);
@@ -746,7 +746,7 @@ namespace RenroNor
             this.seg0_c.TabIndex = 50;
             this.seg0_c.TabStop = false;
             this.seg0_c.Visible = false;
-            this.pictureBox45.Image = (Image) manager2.GetObject("pictureBox45.Image");
+            this.pictureBox45.Image = (Image) resources.GetObject("pictureBox45.Image");
             this.pictureBox45.Location = new Point(11, 0x13);
             this.pictureBox45.Name = "pictureBox45";
             this.pictureBox45.Size = new Size(0xfc, 60);
@@ -790,7 +790,7 @@ namespace RenroNor
             this.richTextBox1.TextChanged += new EventHandler(this.richTextBox1_TextChanged_1);
             this.checkBox_Ekran_Enable.Appearance = Appearance.Button;
             this.checkBox_Ekran_Enable.Font = new Font("Microsoft Sans Serif", 6.75f, FontStyle.Regular, GraphicsUnit.Point, 0xcc);
-            this.checkBox_Ekran_Enable.Image = (Image) manager2.GetObject("checkBox_Ekran_Enable.Image");
+            this.checkBox_Ekran_Enable.Image = (Image) resources.GetObject("checkBox_Ekran_Enable.Image");
             this.checkBox_Ekran_Enable.ImageAlign = ContentAlignment.MiddleLeft;
             this.checkBox_Ekran_Enable.Location = new Point(7, 0x3b);
             this.checkBox_Ekran_Enable.Margin = new Padding(0);
@@ -801,9 +801,9 @@ namespace RenroNor
             this.checkBox_Ekran_Enable.TextImageRelation = TextImageRelation.ImageBeforeText;
             this.checkBox_Ekran_Enable.UseVisualStyleBackColor = true;
             this.checkBox_Ekran_Enable.CheckedChanged += new EventHandler(this.checkBox_Ekran_Enable_CheckedChanged);
-            this.pictureBox_LED.ErrorImage = (Image) manager2.GetObject("pictureBox_LED.ErrorImage");
-            this.pictureBox_LED.Image = (Image) manager2.GetObject("pictureBox_LED.Image");
-            this.pictureBox_LED.InitialImage = (Image) manager2.GetObject("pictureBox_LED.InitialImage");
+            this.pictureBox_LED.ErrorImage = (Image) resources.GetObject("pictureBox_LED.ErrorImage");
+            this.pictureBox_LED.Image = (Image) resources.GetObject("pictureBox_LED.Image");
+            this.pictureBox_LED.InitialImage = (Image) resources.GetObject("pictureBox_LED.InitialImage");
             this.pictureBox_LED.Location = new Point(0x9b, 0x3d);
             this.pictureBox_LED.Name = "pictureBox_LED";
             this.pictureBox_LED.Size = new Size(0x10, 0x10);

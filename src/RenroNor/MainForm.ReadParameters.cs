@@ -277,7 +277,7 @@ namespace RenroNor
 		
 				case "Ind_Integer":
 					
-					txtWrite_Ind_Integer_num.Value = (Int16)nData[0];
+					txtWrite_Ind_Integer_num.Value = nData[0];
 					break;
 					
 				case "Ind_Dot":
@@ -329,7 +329,7 @@ namespace RenroNor
 					
 				case "Ind_Timeout":
 					
-					txtWrite_Ind_Timeout.Value = (Int16)nData[0];
+					txtWrite_Ind_Timeout.Value = nData[0];
 					break;
 					
 				case "INDICATOR_SCHM_ID":
@@ -541,7 +541,7 @@ namespace RenroNor
 				case "light":
 					// A value outside the track bar range throws and is reported through the
 					// catch.
-					trackBar_Light.Value = (Int16)nData[0];
+					trackBar_Light.Value = nData[0];
 					break;
 					
 				case "Name":
@@ -596,28 +596,28 @@ namespace RenroNor
 					break;
 					
 				case "FILTER":
-					textBox_FILTER.Value = (Int16)nData[0];
+					textBox_FILTER.Value = nData[0];
 					break;
 					
 				case "TimePerehod":
-					txtTimePerehod.Value = (Int16)nData[0];
+					txtTimePerehod.Value = nData[0];
 					break;
 					
 				case "INT_Ad":
-					textBox_INT_Ad.Value = (Int16)nData[0];
+					textBox_INT_Ad.Value = nData[0];
 					break;
 					
 				case "INT_bd":
 					// The raw register value is the combo box index, so the list order must match
 					// the device's numbering.
-					textBox_INT_bd.SelectedIndex= (Int16)nData[0];
+					textBox_INT_bd.SelectedIndex= nData[0];
 					break;
 				case "INT_Sb":
-					textBox_INT_Sb.SelectedIndex= (Int16)nData[0];
+					textBox_INT_Sb.SelectedIndex= nData[0];
 					break;
 					
 				case "INT_Pb":
-					textBox_INT_Pb.SelectedIndex= (Int16)nData[0];
+					textBox_INT_Pb.SelectedIndex= nData[0];
 					break;
 					
 				case "Clb_LO":

@@ -1218,7 +1218,7 @@ namespace RenroNor
 
             if (matchFloat.Success)
             {
-                returnString = matchFloat.Groups[0].Value.ToString();
+                returnString = matchFloat.Groups[0].Value;
             }
 
             return returnString;

@@ -20,12 +20,12 @@ namespace RenroNor
         /// </summary>
         private bool WriteButton(string btn)
         { bool res = false;
-            bool flaf_guard = true;  
+            bool flag_guard = true;  
             string tmp="";
 
             // Windows-1251 is single-byte, so every character of Name, Ed and Ver becomes exactly
             // one byte. That keeps two characters per register.
-            System.Text.Encoding sss = System.Text.Encoding.GetEncoding("windows-1251");
+            System.Text.Encoding windows1251 = System.Text.Encoding.GetEncoding("windows-1251");
             // The ID box must hold a whole number from 0 to 255 for Convert.ToByte. An empty box
             // skips the write entirely and only reports the error in the status bar.
             if (label_txtSlaveID.Text != "")
@@ -96,8 +96,8 @@ namespace RenroNor
                             txtWrite_Ind_Float.Text = Convert.ToString(valval.f);
                             // Register order here is s0 then s1. Ind_Float2 and Ind_Mnozhitel send
                             // s1 first, so keep each case's order as it stands when editing.
-                            val[0] = (Int16)valval.s0;
-                            val[1] = (Int16)valval.s1;
+                            val[0] = valval.s0;
+                            val[1] = valval.s1;
                         }
                         else {  val[0]=0;  val[1]=0;  }  
                         break;
@@ -116,8 +116,8 @@ namespace RenroNor
                             txtWrite_Ind_Float.Text = Convert.ToString(valval.f);
                             // Same value source as Ind_Float, but at register 4107 with the
                             // opposite word order (s1 first).
-                            val[0] = (Int16)valval.s1;
-                            val[1] = (Int16)valval.s0;
+                            val[0] = valval.s1;
+                            val[1] = valval.s0;
                         }
                         else {  val[0]=0;  val[1]=0;  }  
                         break;
@@ -153,7 +153,7 @@ namespace RenroNor
                         end = 2;
                             valval.f=Convert_To_Float(Match_FloatString(txtWrite_Ind_Ustavka.Text));
                             txtWrite_Ind_Ustavka.Text = Convert.ToString(valval.f);
-                            val[0] = (Int16)valval.s0;  val[1] = (Int16)valval.s1;
+                            val[0] = valval.s0;  val[1] = valval.s1;
                         break;
                     }
 
@@ -181,7 +181,7 @@ namespace RenroNor
                                 txtWrite_Ind_Mnozhitel.Text = String.Format("{0:0.#######}", valval.f);
                                 // This multiplier is sent s1 first, unlike the set-point and
                                 // scale-limit floats.
-                                val[0] = (Int16)valval.s1;  val[1] = (Int16)valval.s0;       
+                                val[0] = valval.s1;  val[1] = valval.s0;       
                             }
                             else { val[0] = 0;  val[1] = 0;  } 
                         break;
@@ -204,7 +204,7 @@ namespace RenroNor
                         end = 2;
                             valval.f=Convert_To_Float(Match_FloatString(textBox_Ustavka.Text));
                             textBox_Ustavka.Text = Convert.ToString(valval.f);
-                            val[0] = (Int16)valval.s0;  val[1] = (Int16)valval.s1;
+                            val[0] = valval.s0;  val[1] = valval.s1;
                         break;
                     }
 
@@ -217,7 +217,7 @@ namespace RenroNor
                         end = 2;
                             valval.f=Convert_To_Float(Match_FloatString(textBox_Zak_LO.Text));
                             textBox_Zak_LO.Text = Convert.ToString(valval.f);
-                            val[0] = (Int16)valval.s0;  val[1] = (Int16)valval.s1;
+                            val[0] = valval.s0;  val[1] = valval.s1;
                         break;
                     }
 
@@ -227,7 +227,7 @@ namespace RenroNor
                         end = 2;
                             valval.f=Convert_To_Float(Match_FloatString(textBox_Zak_HI.Text));
                             textBox_Zak_HI.Text = Convert.ToString(valval.f);
-                            val[0] = (Int16)valval.s0;  val[1] = (Int16)valval.s1;
+                            val[0] = valval.s0;  val[1] = valval.s1;
                         break;
                     }
 
@@ -237,7 +237,7 @@ namespace RenroNor
                         end = 2;
                             valval.f=Convert_To_Float(Match_FloatString(textBox_Real_LO.Text));
                             textBox_Real_LO.Text = Convert.ToString(valval.f);
-                            val[0] = (Int16)valval.s0;  val[1] = (Int16)valval.s1;
+                            val[0] = valval.s0;  val[1] = valval.s1;
                         break;
                     }
 
@@ -247,7 +247,7 @@ namespace RenroNor
                         end = 2;
                             valval.f=Convert_To_Float(Match_FloatString(textBox_Real_HI.Text));
                             textBox_Real_HI.Text = Convert.ToString(valval.f);
-                            val[0] = (Int16)valval.s0;  val[1] = (Int16)valval.s1;
+                            val[0] = valval.s0;  val[1] = valval.s1;
                         break;
                     }
 
@@ -265,7 +265,7 @@ namespace RenroNor
                         if (valval.f < Convert_To_Float(Match_FloatString(textBox_Zak_LO_freq.Text))) valval.f = Convert_To_Float(Match_FloatString(textBox_Zak_LO_freq.Text));
                         if (valval.f > Convert_To_Float(Match_FloatString(textBox_Zak_HI_freq.Text))) valval.f = Convert_To_Float(Match_FloatString(textBox_Zak_HI_freq.Text));
                         textBox_Ustavka_freq.Text = Convert.ToString(valval.f);
-                        val[0] = (Int16)valval.s0;  val[1] = (Int16)valval.s1;
+                        val[0] = valval.s0;  val[1] = valval.s1;
                         break;
                     }
 
@@ -275,7 +275,7 @@ namespace RenroNor
                         end = 2;
                             valval.f=Convert_To_Float(Match_FloatString(textBox_Zak_LO_freq.Text));
                             textBox_Zak_LO_freq.Text = Convert.ToString(valval.f);
-                            val[0] = (Int16)valval.s0;  val[1] = (Int16)valval.s1;
+                            val[0] = valval.s0;  val[1] = valval.s1;
                         break;
                     }
 
@@ -285,7 +285,7 @@ namespace RenroNor
                         end = 2;
                             valval.f=Convert_To_Float(Match_FloatString(textBox_Zak_HI_freq.Text));
                             textBox_Zak_HI_freq.Text = Convert.ToString(valval.f);
-                            val[0] = (Int16)valval.s0;  val[1] = (Int16)valval.s1;
+                            val[0] = valval.s0;  val[1] = valval.s1;
                         break;
                     }
 
@@ -315,7 +315,7 @@ namespace RenroNor
                         end = 2;
                             valval.f=Convert_To_Float(Match_FloatString(textBox_b.Text));
                             textBox_b.Text = Convert.ToString(valval.f);
-                            val[0] = (Int16)valval.s0;  val[1] = (Int16)valval.s1;
+                            val[0] = valval.s0;  val[1] = valval.s1;
                         break;
                     }
 
@@ -352,14 +352,14 @@ namespace RenroNor
                         // characters sent.
                         textBox_Name.Text = tmp + " ";
                         textBox_Name.Text=textBox_Name.Text.Remove(end*2);
-                        byte[] menuOut = sss.GetBytes(tmp);
+                        byte[] menuOut = windows1251.GetBytes(tmp);
                         bm = 0;
                         while (bm<end)
                         {
                             // Two consecutive bytes fill one register. Byte 2k goes to b0 and byte
                             // 2k+1 to b1, for k from 0 to end-1.
                             valval.b0 = menuOut[bm*2];  valval.b1 = menuOut[bm*2+1];
-                            val[bm] = (Int16)valval.s0;
+                            val[bm] = valval.s0;
 			               bm++;
                         }
                        	break;
@@ -374,12 +374,12 @@ namespace RenroNor
                         tmp = textBox_Ed.Text.PadRight(end*2,' ');
                         textBox_Ed.Text = tmp + " ";
                         textBox_Ed.Text=textBox_Ed.Text.Remove(end*2);
-                        byte[] menuOut = sss.GetBytes(tmp);
+                        byte[] menuOut = windows1251.GetBytes(tmp);
                         bm = 0;
                         while (bm<end)
                         {
                             valval.b0 = menuOut[bm*2];  valval.b1 = menuOut[bm*2+1];
-                            val[bm] = (Int16)valval.s0;
+                            val[bm] = valval.s0;
 			               bm++;
                         }
                         break;
@@ -394,12 +394,12 @@ namespace RenroNor
                         // sent.
                         tmp = textBox_Ver.Text.PadRight(end*2,' ');
                         textBox_Ver.Text = tmp;
-                        byte[] menuOut = sss.GetBytes(tmp);
+                        byte[] menuOut = windows1251.GetBytes(tmp);
                         bm = 0;
                         while (bm<end)
                         {
                             valval.b0 = menuOut[bm*2];  valval.b1 = menuOut[bm*2+1];
-                            val[bm] = (Int16)valval.s0;
+                            val[bm] = valval.s0;
 			               bm++;
                         }
                         break;
@@ -502,7 +502,7 @@ namespace RenroNor
                         break;
                     }
               }  
-              if (flaf_guard ==true) 
+              if (flag_guard ==true) 
               {  bool OldCheckBox = checkBox_Ekran_Enable.Checked; 
                  if (OldCheckBox == true) { checkBox_Ekran_Enable.Checked = false; timer.Stop();   }
                     // This sends all end registers starting at start in one request. Success shows

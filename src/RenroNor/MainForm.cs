@@ -239,7 +239,7 @@ namespace RenroNor
 
             if (this.InvokeRequired)
             {
-                // create a dele.gate instance using the current class method and method parameters, then invoke the dele.gate...
+                // create a delegate instance using the current class method and method parameters, then invoke the delegate...
                 GUIStatus gd = new GUIStatus(this.DoGUIStatus);
                 this.Invoke(gd, new object[] { paramString });
             }
@@ -258,7 +258,7 @@ namespace RenroNor
 
             if (this.InvokeRequired)
             {
-                // create a dele.gate instance using the current class method and method parameters, then invoke the dele.gate...
+                // create a delegate instance using the current class method and method parameters, then invoke the delegate...
                 GUIDelegate gd = new GUIDelegate(this.DoGUIUpdate);
                 this.Invoke(gd, new object[] { paramString });
             }
@@ -269,7 +269,7 @@ namespace RenroNor
                 if (checkBox_Ekran_Enable.Checked == true)
                 {
                     // use the passed in parameter, since we're only writing to the GUI...
-                    richTextBox1.Text = Convert.ToString(paramString);
+                    richTextBox1.Text = paramString;
 
                     Measure_Value_Text = Match_FloatString(richTextBox1.Text);
                 }
@@ -484,7 +484,7 @@ namespace RenroNor
             Match mTarget = rxtarget.Match(valueOfIniRead);
             if (mTarget.Success == true)
             {
-                valueOfIniRead = mTarget.Groups[0].Value.ToString(); //Запись в строку текущего корректного значения ini-файла
+                valueOfIniRead = mTarget.Groups[0].Value; //Запись в строку текущего корректного значения ini-файла
 
                 // The regex allows any number of digits, so a very long value still makes
                 // Convert.ToInt32 throw an OverflowException.
