@@ -29,8 +29,8 @@ namespace Skill_cooltime
         public bool m_is_sub_show;
         private CaptureForm _captureForm;
         private CaptureForm _captureForm_sub;
-        private ResizeViewForm _form2;
-        private ResizeViewForm_sub _form2_sub;
+        private ResizeViewForm _resizeViewForm;
+        private ResizeViewForm_sub _resizeViewForm_sub;
         private Random random = new Random();
         public int m_SkillRange_Width = 300;
         public int m_SkillRange_Height = 150;
@@ -67,9 +67,9 @@ namespace Skill_cooltime
         {
             try
             {
-                _form2 = new ResizeViewForm(this);
+                _resizeViewForm = new ResizeViewForm(this);
                 _captureForm = new CaptureForm(this);
-                _form2_sub = new ResizeViewForm_sub(this);
+                _resizeViewForm_sub = new ResizeViewForm_sub(this);
                 _captureForm_sub = new CaptureForm(this);
                 _captureForm.StartPosition = FormStartPosition.Manual;
                 _captureForm_sub.StartPosition = FormStartPosition.Manual;
@@ -86,7 +86,7 @@ namespace Skill_cooltime
                 InputManager.KeyboardHook.InstallHook();
 
                 metroStyleManager1.Theme = MetroThemeStyle.Dark;
-                metroStyleManager1.Style = (MetroColorStyle)Convert.ToInt32("10");
+                metroStyleManager1.Style = MetroColorStyle.Pink;
                 StyleManager = metroStyleManager1;
 
                 global_x = Screen.PrimaryScreen.Bounds.Width / 2;
@@ -118,8 +118,8 @@ namespace Skill_cooltime
                     reg.SetValue("Viewer_size_y_sub", "60");
                     reg.SetValue("Lock_sub", "0");
 
-                    _form2.Opacity = 0.8;
-                    _form2_sub.Opacity = 0.8;
+                    _resizeViewForm.Opacity = 0.8;
+                    _resizeViewForm_sub.Opacity = 0.8;
                     _captureForm.Size = new Size(300, 100);
                     _captureForm.Location = new Point(100, 100);
                     _captureForm_sub.Size = new Size(300, 100);
@@ -139,7 +139,7 @@ namespace Skill_cooltime
                     global_y = int.Parse(reg.GetValue("Viewer_pos_y").ToString());
                     int viewerWidth = int.Parse(reg.GetValue("Viewer_size_x").ToString());
                     int viewerHeight = int.Parse(reg.GetValue("Viewer_size_y").ToString());
-                    _form2.Size = new Size(viewerWidth, viewerHeight);
+                    _resizeViewForm.Size = new Size(viewerWidth, viewerHeight);
 
                     m_SkillRange_Width_sub = int.Parse(reg.GetValue("SkillRange_Width_sub").ToString());
                     m_SkillRange_Height_sub = int.Parse(reg.GetValue("SkillRange_Height_sub").ToString());
@@ -151,11 +151,11 @@ namespace Skill_cooltime
                     global_y_sub = int.Parse(reg.GetValue("Viewer_pos_y_sub").ToString());
                     int viewerWidthSub = int.Parse(reg.GetValue("Viewer_size_x_sub").ToString());
                     int viewerHeightSub = int.Parse(reg.GetValue("Viewer_size_y_sub").ToString());
-                    _form2_sub.Size = new Size(viewerWidthSub, viewerHeightSub);
+                    _resizeViewForm_sub.Size = new Size(viewerWidthSub, viewerHeightSub);
 
                     metroTrackBar1.Value = int.Parse(reg.GetValue("Opacity").ToString());
-                    _form2.Opacity = (double)(int.Parse(reg.GetValue("Opacity").ToString()) / 100f);
-                    _form2_sub.Opacity = (double)(int.Parse(reg.GetValue("Opacity").ToString()) / 100f);
+                    _resizeViewForm.Opacity = int.Parse(reg.GetValue("Opacity").ToString()) / 100f;
+                    _resizeViewForm_sub.Opacity = int.Parse(reg.GetValue("Opacity").ToString()) / 100f;
                     metroLabel14.Text = reg.GetValue("Opacity").ToString() + "%";
 
                     m_ismove = reg.GetValue("Lock").ToString() != "1";
@@ -163,10 +163,10 @@ namespace Skill_cooltime
                     init_log += "[환경설정OK]\n";
                 }
 
-                _form2.StartPosition = FormStartPosition.Manual;
-                _form2.Location = new Point(global_x, global_y);
-                _form2_sub.StartPosition = FormStartPosition.Manual;
-                _form2_sub.Location = new Point(global_x_sub, global_y_sub);
+                _resizeViewForm.StartPosition = FormStartPosition.Manual;
+                _resizeViewForm.Location = new Point(global_x, global_y);
+                _resizeViewForm_sub.StartPosition = FormStartPosition.Manual;
+                _resizeViewForm_sub.Location = new Point(global_x_sub, global_y_sub);
             }
             catch (Exception ex)
             {
@@ -254,40 +254,40 @@ namespace Skill_cooltime
                         is_TIMER_USE = false;
                         if (reg != null)
                         {
-                            reg.SetValue("Viewer_pos_x", _form2.Location.X.ToString());
-                            reg.SetValue("Viewer_pos_y", _form2.Location.Y.ToString());
-                            reg.SetValue("Viewer_size_x", _form2.Size.Width.ToString());
-                            reg.SetValue("Viewer_size_y", _form2.Size.Height.ToString());
+                            reg.SetValue("Viewer_pos_x", _resizeViewForm.Location.X.ToString());
+                            reg.SetValue("Viewer_pos_y", _resizeViewForm.Location.Y.ToString());
+                            reg.SetValue("Viewer_size_x", _resizeViewForm.Size.Width.ToString());
+                            reg.SetValue("Viewer_size_y", _resizeViewForm.Size.Height.ToString());
                             if (chk_Sub.Checked || m_is_sub_show)
                             {
-                                reg.SetValue("Viewer_pos_x_sub", _form2_sub.Location.X.ToString());
-                                reg.SetValue("Viewer_pos_y_sub", _form2_sub.Location.Y.ToString());
-                                reg.SetValue("Viewer_size_x_sub", _form2_sub.Size.Width.ToString());
-                                reg.SetValue("Viewer_size_y_sub", _form2_sub.Size.Height.ToString());
+                                reg.SetValue("Viewer_pos_x_sub", _resizeViewForm_sub.Location.X.ToString());
+                                reg.SetValue("Viewer_pos_y_sub", _resizeViewForm_sub.Location.Y.ToString());
+                                reg.SetValue("Viewer_size_x_sub", _resizeViewForm_sub.Size.Width.ToString());
+                                reg.SetValue("Viewer_size_y_sub", _resizeViewForm_sub.Size.Height.ToString());
                             }
                         }
-                        _form2.Hide();
+                        _resizeViewForm.Hide();
                         if (chk_Sub.Checked || m_is_sub_show)
                         {
-                            _form2_sub.Hide();
+                            _resizeViewForm_sub.Hide();
                             m_is_sub_show = false;
                         }
                     }
                     else
                     {
                         is_TIMER_USE = true;
-                        _form2.Show();
-                        ShowSizingFrame(_form2, _form2.pictureBox1);
-                        ShowPlainFrame(_form2, _form2.pictureBox1);
+                        _resizeViewForm.Show();
+                        ShowSizingFrame(_resizeViewForm, _resizeViewForm.pictureBox1);
+                        ShowPlainFrame(_resizeViewForm, _resizeViewForm.pictureBox1);
                         // A capture still running, or its timer still pending, from before a quick
                         // F9 off and on goes on by itself.
                         if (!backgroundWorker1.IsBusy && !timer1.Enabled) backgroundWorker1.RunWorkerAsync();
                         if (chk_Sub.Checked)
                         {
                             m_is_sub_show = true;
-                            _form2_sub.Show();
-                            ShowSizingFrame(_form2_sub, _form2_sub.pictureBox1);
-                            ShowPlainFrame(_form2_sub, _form2_sub.pictureBox1);
+                            _resizeViewForm_sub.Show();
+                            ShowSizingFrame(_resizeViewForm_sub, _resizeViewForm_sub.pictureBox1);
+                            ShowPlainFrame(_resizeViewForm_sub, _resizeViewForm_sub.pictureBox1);
                             if (!backgroundWorker1_sub.IsBusy && !timer1_sub.Enabled) backgroundWorker1_sub.RunWorkerAsync();
                         }
                     }
@@ -321,9 +321,9 @@ namespace Skill_cooltime
                         }
                         else
                         {
-                            _form2_sub.SetOverrayed();
-                            _form2_sub.RedrawFrame();
-                            _form2_sub.Hide();
+                            _resizeViewForm_sub.SetOverrayed();
+                            _resizeViewForm_sub.RedrawFrame();
+                            _resizeViewForm_sub.Hide();
                             timer2_sub.Start();
                             m_ismove_sub = true;
                             if (reg != null)
@@ -340,9 +340,9 @@ namespace Skill_cooltime
                         }
                         else
                         {
-                            _form2.SetOverrayed();
-                            _form2.RedrawFrame();
-                            _form2.Hide();
+                            _resizeViewForm.SetOverrayed();
+                            _resizeViewForm.RedrawFrame();
+                            _resizeViewForm.Hide();
                             timer2.Start();
                             m_ismove = true;
                             if (reg != null)
@@ -356,12 +356,12 @@ namespace Skill_cooltime
                     {
                         if (!m_issize_sub)
                         {
-                            ShowSizingFrame(_form2_sub, _form2_sub.pictureBox1);
+                            ShowSizingFrame(_resizeViewForm_sub, _resizeViewForm_sub.pictureBox1);
                             m_issize_sub = true;
                         }
                         else
                         {
-                            ShowPlainFrame(_form2_sub, _form2_sub.pictureBox1);
+                            ShowPlainFrame(_resizeViewForm_sub, _resizeViewForm_sub.pictureBox1);
                             m_issize_sub = false;
                         }
                     }
@@ -369,12 +369,12 @@ namespace Skill_cooltime
                     {
                         if (!m_issize)
                         {
-                            ShowSizingFrame(_form2, _form2.pictureBox1);
+                            ShowSizingFrame(_resizeViewForm, _resizeViewForm.pictureBox1);
                             m_issize = true;
                         }
                         else
                         {
-                            ShowPlainFrame(_form2, _form2.pictureBox1);
+                            ShowPlainFrame(_resizeViewForm, _resizeViewForm.pictureBox1);
                             m_issize = false;
                         }
                     }
@@ -425,7 +425,7 @@ namespace Skill_cooltime
             CaptureSkill_farm();
             this.Invoke(new Action(() =>
             {
-                _form2.pictureBox1.Image = m_img_Que.LastValue;
+                _resizeViewForm.pictureBox1.Image = m_img_Que.LastValue;
             }));
         }
 
@@ -448,7 +448,7 @@ namespace Skill_cooltime
             CaptureSkill_farm_sub();
             this.Invoke(new Action(() =>
             {
-                _form2_sub.pictureBox1.Image = m_img_Que_sub.LastValue;
+                _resizeViewForm_sub.pictureBox1.Image = m_img_Que_sub.LastValue;
             }));
         }
 
@@ -522,8 +522,8 @@ namespace Skill_cooltime
         private void metroTrackBar1_ValueChanged(object sender, EventArgs e)
         {
             metroLabel14.Text = metroTrackBar1.Value.ToString() + "%";
-            _form2.Opacity = (double)(metroTrackBar1.Value / 100f);
-            _form2_sub.Opacity = (double)(metroTrackBar1.Value / 100f);
+            _resizeViewForm.Opacity = metroTrackBar1.Value / 100f;
+            _resizeViewForm_sub.Opacity = metroTrackBar1.Value / 100f;
             if (reg != null)
             {
                 reg.SetValue("Opacity", metroTrackBar1.Value.ToString());
@@ -574,9 +574,8 @@ namespace Skill_cooltime
             }
         }
 
-        public Bitmap ImgResize(Bitmap src, int targetX, int targetY)
+        public Bitmap ImgResize(Bitmap source, int targetX, int targetY)
         {
-            Image source = src;
             double ratioX = (double)targetX / (double)source.Width;
             double ratioY = (double)targetY / (double)source.Height;
             double ratio = Math.Min(ratioX, ratioY);
@@ -592,9 +591,8 @@ namespace Skill_cooltime
             return result;
         }
 
-        public Bitmap resizeImage(Bitmap src, int newWidth, int newHeight)
+        public Bitmap resizeImage(Bitmap source, int newWidth, int newHeight)
         {
-            Bitmap source = src;
             int sourceWidth = source.Width;
             int sourceHeight = source.Height;
             if (sourceWidth < sourceHeight)
@@ -670,47 +668,47 @@ namespace Skill_cooltime
         {
             if (!m_issize)
             {
-                _form2.FormBorderStyle = FormBorderStyle.SizableToolWindow;
-                _form2.BackColor = Color.Green;
-                _form2.pictureBox1.Size = new Size(_form2.Size.Width - 2, _form2.Size.Height - 2);
-                _form2.pictureBox1.Location = new Point(1, 1);
+                _resizeViewForm.FormBorderStyle = FormBorderStyle.SizableToolWindow;
+                _resizeViewForm.BackColor = Color.Green;
+                _resizeViewForm.pictureBox1.Size = new Size(_resizeViewForm.Size.Width - 2, _resizeViewForm.Size.Height - 2);
+                _resizeViewForm.pictureBox1.Location = new Point(1, 1);
                 m_issize = true;
                 return;
             }
-            _form2.FormBorderStyle = FormBorderStyle.None;
-            _form2.BackColor = Color.White;
-            _form2.pictureBox1.Size = new Size(_form2.Size.Width - 1, _form2.Size.Height - 1);
+            _resizeViewForm.FormBorderStyle = FormBorderStyle.None;
+            _resizeViewForm.BackColor = Color.White;
+            _resizeViewForm.pictureBox1.Size = new Size(_resizeViewForm.Size.Width - 1, _resizeViewForm.Size.Height - 1);
             m_issize = false;
         }
 
         private void metroButton1_Click(object sender, EventArgs e)
         {
-            _form2.Size = new Size(150, 60);
+            _resizeViewForm.Size = new Size(150, 60);
             if (chk_Sub.Checked)
             {
-                _form2_sub.Size = new Size(150, 60);
+                _resizeViewForm_sub.Size = new Size(150, 60);
             }
         }
 
         private void timer2_Tick(object sender, EventArgs e)
         {
             timer2.Stop();
-            if (!_form2.Visible)
+            if (!_resizeViewForm.Visible)
             {
-                _form2.Show();
-                ShowSizingFrame(_form2, _form2.pictureBox1);
-                ShowPlainFrame(_form2, _form2.pictureBox1);
+                _resizeViewForm.Show();
+                ShowSizingFrame(_resizeViewForm, _resizeViewForm.pictureBox1);
+                ShowPlainFrame(_resizeViewForm, _resizeViewForm.pictureBox1);
             }
         }
 
         private void timer2_sub_Tick(object sender, EventArgs e)
         {
             timer2_sub.Stop();
-            if (!_form2_sub.Visible)
+            if (!_resizeViewForm_sub.Visible)
             {
-                _form2_sub.Show();
-                ShowSizingFrame(_form2_sub, _form2_sub.pictureBox1);
-                ShowPlainFrame(_form2_sub, _form2_sub.pictureBox1);
+                _resizeViewForm_sub.Show();
+                ShowSizingFrame(_resizeViewForm_sub, _resizeViewForm_sub.pictureBox1);
+                ShowPlainFrame(_resizeViewForm_sub, _resizeViewForm_sub.pictureBox1);
             }
         }
 
@@ -745,9 +743,8 @@ namespace Skill_cooltime
                 result.Dispose();
             }
 
-            public Bitmap ImgResize(Bitmap src, int targetX, int targetY)
+            public Bitmap ImgResize(Bitmap source, int targetX, int targetY)
             {
-                Image source = src;
                 double ratioX = (double)targetX / (double)source.Width;
                 double ratioY = (double)targetY / (double)source.Height;
                 double ratio = Math.Min(ratioX, ratioY);

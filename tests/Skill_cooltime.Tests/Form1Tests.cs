@@ -112,7 +112,7 @@ public class Form1Tests
         red.Show();
         form.m_SkillRange_Loacation = form.m_SkillRange_Loacation_sub = red.Location;
         F<CheckBox>(form, "chk_Sub").Checked = true;
-        var viewers = new ResizeViewForm[] { F<ResizeViewForm>(form, "_form2"), F<ResizeViewForm_sub>(form, "_form2_sub") };
+        var viewers = new ResizeViewForm[] { F<ResizeViewForm>(form, "_resizeViewForm"), F<ResizeViewForm_sub>(form, "_resizeViewForm_sub") };
         Key(form, Keys.F9);
         Pump(() => viewers.All(v => v.pictureBox1.Image is Bitmap frame && frame.GetPixel(42, 22).ToArgb() == Color.Red.ToArgb()));
         Assert.All(viewers, v => Assert.True(v.Visible && v.pictureBox1.Image.Size == new Size(84, 44)));
@@ -162,8 +162,8 @@ public class Form1Tests
   {
     WithForm(form =>
     {
-      var main = F<ResizeViewForm>(form, "_form2");
-      var sub = F<ResizeViewForm_sub>(form, "_form2_sub");
+      var main = F<ResizeViewForm>(form, "_resizeViewForm");
+      var sub = F<ResizeViewForm_sub>(form, "_resizeViewForm_sub");
       main.Show();
       sub.Show();
       Key(form, Keys.F11);
@@ -199,7 +199,7 @@ public class Form1Tests
   {
     WithForm(form =>
     {
-      var viewers = new ResizeViewForm[] { F<ResizeViewForm>(form, "_form2"), F<ResizeViewForm_sub>(form, "_form2_sub") };
+      var viewers = new ResizeViewForm[] { F<ResizeViewForm>(form, "_resizeViewForm"), F<ResizeViewForm_sub>(form, "_resizeViewForm_sub") };
       F<TrackBar>(form, "metroTrackBar1").Value = 50;
       Assert.Equal("50%", F<Label>(form, "metroLabel14").Text);
       F<CheckBox>(form, "chk_Sub").Checked = true;
