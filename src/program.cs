@@ -22,8 +22,7 @@ static class Program
 
   static void Probe()
   {
-    var lf = new Bello();
-    Save(lf);
+    Save(new Bello());
     Call(new LineWriter());
   }
 
