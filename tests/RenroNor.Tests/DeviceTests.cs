@@ -9,10 +9,10 @@ using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
-// Issue 4's jobs through the real MainForm against stubs/modbus_device.py on /dev/ttyUSB5:
+// Talks to the indicator through the real MainForm, against stubs/modbus_device.py on /dev/ttyUSB5:
 // address 5, device code 0x4176 (Т74, ±DC current), reading "123.45". Polling every 200 ms,
 // link timeout 1 s (el.ini).
-public class DeviceJobsTests : IDisposable
+public class DeviceTests : IDisposable
 {
   const string Port = "/dev/ttyUSB5";
   readonly DeviceStandIn device;
@@ -29,7 +29,7 @@ public class DeviceJobsTests : IDisposable
       .GetField("resourceMan", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new TaggedImages());
   }
 
-  public DeviceJobsTests()
+  public DeviceTests()
   {
     TaggedImages.Install();
     device = new DeviceStandIn(Port, "--address 5 --device-code 0x4176 --reading 123.45");
